@@ -1,0 +1,979 @@
+using log4net;
+using System;
+using System.Collections;
+using CDT.SysMessagingItems;
+using RalvoVik.Classes;
+using System.IO;
+using System.Collections.Generic;
+using RalvoVik.ViewModel;
+using CDT.Writer;
+using SysStartUpHelper;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+
+namespace RalvoVik.Model
+{
+    public class SplitManager
+    {
+        #region DATA_MEMBERS
+
+        // PST Dictionary
+        public Dictionary<string, IWriter> m_objDicWriterList;
+        public IWriter m_IWriterObj;
+        public static ILog m_objLogFile;
+        string CLASS_NAME;
+        #endregion
+
+        #region CONSTRUCTOR
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        static SplitManager()
+        {
+            m_objLogFile = LogManager.GetLogger("SplitManager");
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public SplitManager()
+        {
+            m_objDicWriterList = new Dictionary<string, IWriter>();
+            CLASS_NAME = "SplitManager";
+        }
+        #endregion
+
+        #region FUNCTIONS
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool AddMailItem(Folder p_objFolder, Mail p_objItem)
+        {
+            DateTime ItemDateTime = DateTime.MinValue;
+
+            bool AddingResult = true;
+            try
+            {
+                switch (UserInput.SplitType)
+                {
+                    case "splitbysize":
+                        AddingResult = SplitBySize(p_objFolder, p_objItem);
+                        break;
+
+                    case "splitbydate":
+                        ItemDateTime = p_objItem.SentOn;
+                        AddingResult = SplitByDate(p_objFolder, p_objItem, ItemDateTime);
+                        break;
+
+                    case "splitbyfolder":
+                        AddingResult = SplitByFolder(p_objFolder, p_objItem);
+                        break;
+
+                    case "splitbyyear":
+                        ItemDateTime = p_objItem.SentOn;
+                        AddingResult = SplitByYear(p_objFolder, p_objItem, ItemDateTime);
+                        break;
+
+                    case "splitbyemail":
+                        AddingResult = SplitByEmailID(p_objFolder, p_objItem);
+                        break;
+
+                    case "splitbycategory":
+                        if (UserInput.IsMail)
+                            AddingResult = SplitByCategory(p_objFolder, p_objItem, "Mail");
+                        break;
+                }
+
+                if (!AddingResult)
+                {
+                    try
+                    {
+                        FailedReport objFailedReport = new FailedReport()
+                        {
+                            FolderPath = p_objItem.FolderPath,
+                            Type = "MAIL",
+                            Subject = p_objItem.Subject
+                        };
+                        UserInput.FailedReportList.Add(objFailedReport);
+                    }
+                    catch (Exception ex)
+                    {
+                        m_objLogFile.Error(CLASS_NAME + "->AddMailItem() >>> Add Failed Report Entry", ex);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                m_objLogFile.Error(CLASS_NAME + "->AddMailItem()", ex);
+            }
+            return AddingResult;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool AddContactItem(Folder p_objFolder, ContactItem p_objItem)
+        {
+            DateTime ItemDateTime = DateTime.MinValue;
+
+            bool AddingResult = true;
+            try
+            {
+                switch (UserInput.SplitType)
+                {
+                    case "splitbysize":
+                        AddingResult = SplitBySize(p_objFolder, p_objItem);
+                        break;
+
+                    case "splitbydate":
+                        ItemDateTime = p_objItem.CreationTime;
+                        AddingResult = SplitByDate(p_objFolder, p_objItem, ItemDateTime);
+                        break;
+
+                    case "splitbyfolder":
+                        AddingResult = SplitByFolder(p_objFolder, p_objItem);
+                        break;
+
+                    case "splitbyyear":
+                        ItemDateTime = p_objItem.CreationTime;
+                        AddingResult = SplitByYear(p_objFolder, p_objItem, ItemDateTime);
+                        break;
+
+                    case "splitbycategory":
+                        if (UserInput.IsContact)
+                            AddingResult = SplitByCategory(p_objFolder, p_objItem, "Contact");
+                        break;
+                }
+                if (!AddingResult)
+                {
+                    try
+                    {
+                        FailedReport objFailedReport = new FailedReport()
+                        {
+                            FolderPath = p_objItem.FoldePath,
+                            Type = p_objItem.m_objIPMClassType.ToString(),
+                            Subject = p_objItem.Subject
+                        };
+                        UserInput.FailedReportList.Add(objFailedReport);
+                    }
+                    catch (Exception ex)
+                    {
+                        m_objLogFile.Error(CLASS_NAME + "->AddContactItem() >>> Add Failed Report Entry", ex);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                m_objLogFile.Error(CLASS_NAME + "->AddContactItem()", ex);
+            }
+            return AddingResult;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool AddCalendarItem(Folder p_objFolder, AppointmentItem p_objItem)
+        {
+            DateTime ItemDateTime = DateTime.MinValue;
+
+            bool AddingResult = true;
+            try
+            {
+                switch (UserInput.SplitType)
+                {
+                    case "splitbysize":
+                        AddingResult = SplitBySize(p_objFolder, p_objItem);
+                        break;
+
+                    case "splitbydate":
+                        ItemDateTime = p_objItem.Start;
+                        AddingResult = SplitByDate(p_objFolder, p_objItem, ItemDateTime);
+                        break;
+
+                    case "splitbyfolder":
+                        AddingResult = SplitByFolder(p_objFolder, p_objItem);
+                        break;
+
+                    case "splitbyyear":
+                        ItemDateTime = p_objItem.Start;
+                        AddingResult = SplitByYear(p_objFolder, p_objItem, ItemDateTime);
+                        break;
+
+                    case "splitbycategory":
+                        if (UserInput.IsCalendar)
+                            AddingResult = SplitByCategory(p_objFolder, p_objItem, "Calendar");
+                        break;
+                }
+                if (!AddingResult)
+                {
+                    try
+                    {
+                        FailedReport objFailedReport = new FailedReport()
+                        {
+                            FolderPath = p_objItem.FolderPath,
+                            Type = p_objItem.m_objIPMClassType.ToString(),
+                            Subject = p_objItem.Subject
+                        };
+                        UserInput.FailedReportList.Add(objFailedReport);
+                    }
+                    catch (Exception ex)
+                    {
+                        m_objLogFile.Error(CLASS_NAME + "->AddCalendarItem() >>> Add Failed Report Entry", ex);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                m_objLogFile.Error(CLASS_NAME + "->AddCalendarItem()", ex);
+            }
+            return AddingResult;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool AddNoteItem(Folder p_objFolder, NoteItem p_objItem)
+        {
+            DateTime ItemDateTime = DateTime.MinValue;
+
+            bool AddingResult = true;
+            try
+            {
+                switch (UserInput.SplitType)
+                {
+                    case "splitbysize":
+                        AddingResult = SplitBySize(p_objFolder, p_objItem);
+                        break;
+
+                    case "splitbydate":
+                        ItemDateTime = p_objItem.CreationTime;
+                        AddingResult = SplitByDate(p_objFolder, p_objItem, ItemDateTime);
+                        break;
+
+                    case "splitbyfolder":
+                        AddingResult = SplitByFolder(p_objFolder, p_objItem);
+                        break;
+
+                    case "splitbyyear":
+                        ItemDateTime = p_objItem.CreationTime;
+                        AddingResult = SplitByYear(p_objFolder, p_objItem, ItemDateTime);
+                        break;
+
+                    case "splitbycategory":
+                        if (UserInput.IsNote)
+                            AddingResult = SplitByCategory(p_objFolder, p_objItem, "Note");
+                        break;
+                }
+                if (!AddingResult)
+                {
+                    try
+                    {
+                        FailedReport objFailedReport = new FailedReport()
+                        {
+                            FolderPath = p_objItem.FolderPath,
+                            Type = p_objItem.m_objIPMClassType.ToString(),
+                            Subject = p_objItem.Subject
+                        };
+                        UserInput.FailedReportList.Add(objFailedReport);
+                    }
+                    catch (Exception ex)
+                    {
+                        m_objLogFile.Error(CLASS_NAME + "->AddNoteItem() >>> Add Failed Report Entry", ex);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                m_objLogFile.Error(CLASS_NAME + "->AddNoteItem()", ex);
+            }
+            return AddingResult;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool AddJornalItem(Folder p_objFolder, JournalItem p_objItem)
+        {
+            DateTime ItemDateTime = DateTime.MinValue;
+
+            bool AddingResult = true;
+            try
+            {
+                switch (UserInput.SplitType)
+                {
+                    case "splitbysize":
+                        AddingResult = SplitBySize(p_objFolder, p_objItem);
+                        break;
+
+                    case "splitbydate":
+                        ItemDateTime = p_objItem.CreationTime;
+                        AddingResult = SplitByDate(p_objFolder, p_objItem, ItemDateTime);
+                        break;
+
+                    case "splitbyfolder":
+                        AddingResult = SplitByFolder(p_objFolder, p_objItem);
+                        break;
+
+                    case "splitbyyear":
+                        ItemDateTime = p_objItem.CreationTime;
+                        AddingResult = SplitByYear(p_objFolder, p_objItem, ItemDateTime);
+                        break;
+
+                    case "splitbycategory":
+                        if (UserInput.IsJournal)
+                            AddingResult = SplitByCategory(p_objFolder, p_objItem, "Journal");
+                        break;
+                }
+                if (!AddingResult)
+                {
+                    try
+                    {
+                        FailedReport objFailedReport = new FailedReport()
+                        {
+                            FolderPath = p_objItem.FolderPath,
+                            Type = p_objItem.m_objIPMClassType.ToString(),
+                            Subject = p_objItem.Subject
+                        };
+                        UserInput.FailedReportList.Add(objFailedReport);
+                    }
+                    catch (Exception ex)
+                    {
+                        m_objLogFile.Error(CLASS_NAME + "->AddJornalItem() >>> Add Failed Report Entry", ex);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                m_objLogFile.Error(CLASS_NAME + "->AddJornalItem()", ex);
+            }
+            return AddingResult;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool AddTaskItem(Folder p_objFolder, TaskItem p_objItem)
+        {
+            DateTime ItemDateTime = DateTime.MinValue;
+
+            bool AddingResult = true;
+            try
+            {
+                switch (UserInput.SplitType)
+                {
+                    case "splitbysize":
+                        AddingResult = SplitBySize(p_objFolder, p_objItem);
+                        break;
+
+                    case "splitbydate":
+                        ItemDateTime = p_objItem.CreationTime;
+                        AddingResult = SplitByDate(p_objFolder, p_objItem, ItemDateTime);
+                        break;
+
+                    case "splitbyfolder":
+                        AddingResult = SplitByFolder(p_objFolder, p_objItem);
+                        break;
+
+                    case "splitbyyear":
+                        ItemDateTime = p_objItem.CreationTime;
+                        AddingResult = SplitByYear(p_objFolder, p_objItem, ItemDateTime);
+                        break;
+
+                    case "splitbycategory":
+                        if (UserInput.IsTask)
+                            AddingResult = SplitByCategory(p_objFolder, p_objItem, "Task");
+                        break;
+                }
+                if (!AddingResult)
+                {
+                    try
+                    {
+                        FailedReport objFailedReport = new FailedReport()
+                        {
+                            FolderPath = p_objItem.FolderPath,
+                            Type = p_objItem.m_objIPMClassType.ToString(),
+                            Subject = p_objItem.Subject
+                        };
+                        UserInput.FailedReportList.Add(objFailedReport);
+                    }
+                    catch (Exception ex)
+                    {
+                        m_objLogFile.Error(CLASS_NAME + "->AddTaskItem() >>> Add Failed Report Entry", ex);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                m_objLogFile.Error(CLASS_NAME + "->AddTaskItem()", ex);
+            }
+            return AddingResult;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool AddDistlistItem(Folder p_objFolder, DistListItem p_objItem)
+        {
+            DateTime ItemDateTime = DateTime.MinValue;
+
+            bool AddingResult = true;
+            try
+            {
+                switch (UserInput.SplitType)
+                {
+                    case "splitbysize":
+                        AddingResult = SplitBySize(p_objFolder, p_objItem);
+                        break;
+
+                    case "splitbydate":
+                        ItemDateTime = p_objItem.CreationTime;
+                        AddingResult = SplitByDate(p_objFolder, p_objItem, ItemDateTime);
+                        break;
+
+                    case "splitbyfolder":
+                        AddingResult = SplitByFolder(p_objFolder, p_objItem);
+                        break;
+
+                    case "splitbyyear":
+                        ItemDateTime = p_objItem.CreationTime;
+                        AddingResult = SplitByYear(p_objFolder, p_objItem, ItemDateTime);
+                        break;
+
+                    case "splitbycategory":
+                        if (UserInput.IsContact)
+                            AddingResult = SplitByCategory(p_objFolder, p_objItem, "Contact");
+                        break;
+                }
+                if (!AddingResult)
+                {
+                    try
+                    {
+                        FailedReport objFailedReport = new FailedReport()
+                        {
+                            FolderPath = p_objItem.FolderPath,
+                            Type = p_objItem.m_objIPMClassType.ToString(),
+                            Subject = p_objItem.Subject
+                        };
+                        UserInput.FailedReportList.Add(objFailedReport);
+                    }
+                    catch (Exception ex)
+                    {
+                        m_objLogFile.Error(CLASS_NAME + "->AddDistlistItem() >>> Add Failed Report Entry", ex);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                m_objLogFile.Error(CLASS_NAME + "->AddDistlistItem()", ex);
+            }
+            return AddingResult;
+        }
+        #endregion
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool SplitBySize(Folder p_objFolder, GenericMessageItem p_objItem)
+        {
+            IWriter KitObj = null;
+            string PSTName = "";
+            bool IsAdded = true;
+            MessageClass.MaxPSTSize = 2199023255552;
+
+            try
+            {
+                PSTName = Path.GetFileNameWithoutExtension(UserInput.SourcePath) + ".pst";
+
+                if (!m_objDicWriterList.ContainsKey(PSTName))
+                {
+                    if (UserInput.SplitUnit.Equals("MB"))
+                        MessageClass.MaxPSTSize = UserInput.SplitSize * 1024L * 1024L;
+
+                    if (UserInput.SplitUnit.Equals("GB"))
+                        MessageClass.MaxPSTSize = UserInput.SplitSize * 1024L * 1024L * 1024L;
+
+                    if (UserInput.SplitUnit.Equals("TB"))
+                        MessageClass.MaxPSTSize = UserInput.SplitSize * 1024L * 1024L * 1024L * 1024L;
+
+                    CreateWriterObject(PSTName);
+                    m_objDicWriterList.Add(PSTName, UserInput.IWriterObj);
+                }
+                else
+                {
+                    if (m_objDicWriterList.ContainsKey(PSTName))
+                    {
+                        UserInput.IWriterObj = KitObj = m_objDicWriterList[PSTName];
+                    }
+                }
+
+                CDT.Writer.CreateParams objParam1 = new CreateParams();
+                objParam1.objGenericMsgItem = p_objItem;
+                IsAdded = UserInput.IWriterObj.AddItem(p_objFolder, objParam1);
+            }
+            catch (Exception ex)
+            {
+                m_objLogFile.Error(CLASS_NAME + "->SplitBySize()", ex);
+            }
+            return IsAdded;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool SplitByDate(Folder p_objFolder, GenericMessageItem p_objItem, DateTime p_objItemDateTime)
+        {
+            string PSTName = "";
+            bool IsAdded = true;
+            MessageClass.MaxPSTSize = 2199023255552;
+
+            try
+            {
+                if (!UserInput.IsDaterange)
+                {
+                    if (p_objItemDateTime.Date <= UserInput.SplitDate.Date)
+                    {
+                        PSTName = Path.GetFileNameWithoutExtension(p_objFolder.m_strMailboxName.ToString()) + "_" + "Before_" + UserInput.SplitDate.Year.ToString() + "-" + UserInput.SplitDate.Month.ToString() + "-" + UserInput.SplitDate.Day.ToString() + ".pst";
+
+                        if (!m_objDicWriterList.ContainsKey(PSTName))
+                        {
+                            CreateWriterObject(PSTName);
+                            m_objDicWriterList.Add(PSTName, UserInput.IWriterObj);
+                        }
+                        else
+                        {
+                            if (m_objDicWriterList.ContainsKey(PSTName))
+                            {
+                                UserInput.IWriterObj = m_objDicWriterList[PSTName];
+                            }
+                        }
+
+                        CDT.Writer.CreateParams objParam1 = new CreateParams();
+                        objParam1.objGenericMsgItem = p_objItem;
+
+                        IsAdded = UserInput.IWriterObj.AddItem(p_objFolder, objParam1);
+                    }
+                    else
+                    {
+                        PSTName = Path.GetFileNameWithoutExtension(p_objFolder.m_strMailboxName.ToString()) + "_" + "After_" + UserInput.SplitDate.Year.ToString() + "-" + UserInput.SplitDate.Month.ToString() + "-" + UserInput.SplitDate.Day.ToString() + ".pst";
+
+                        if (!m_objDicWriterList.ContainsKey(PSTName))
+                        {
+                            CreateWriterObject(PSTName);
+                            m_objDicWriterList.Add(PSTName, UserInput.IWriterObj);
+                        }
+                        else
+                        {
+                            if (m_objDicWriterList.ContainsKey(PSTName))
+                            {
+                                UserInput.IWriterObj = m_objDicWriterList[PSTName];
+                            }
+                        }
+
+                        CDT.Writer.CreateParams objParam1 = new CreateParams();
+                        objParam1.objGenericMsgItem = p_objItem;
+
+                        IsAdded = UserInput.IWriterObj.AddItem(p_objFolder, objParam1);
+                    }
+                }
+                else
+                {
+                    if (UserInput.IsCreateOnePST)
+                    {
+                        PSTName = Path.GetFileNameWithoutExtension(p_objFolder.m_strMailboxName.ToString()) + "_" + "DateRange.pst";
+
+                        if (!m_objDicWriterList.ContainsKey(PSTName))
+                        {
+                            CreateWriterObject(PSTName);
+                            m_objDicWriterList.Add(PSTName, UserInput.IWriterObj);
+                        }
+                        else
+                        {
+                            if (m_objDicWriterList.ContainsKey(PSTName))
+                            {
+                                UserInput.IWriterObj = m_objDicWriterList[PSTName];
+                            }
+                        }
+
+                        DateTime FromDateRange = DateTime.MaxValue;
+                        DateTime ToDateRange = DateTime.MinValue;
+
+                        foreach (DateTime startDate in UserInput.FromDateRange)
+                        {
+                            if (startDate < FromDateRange)
+                                FromDateRange = startDate;
+                        }
+
+                        foreach (DateTime startDate in UserInput.ToDateRange)
+                        {
+                            if (startDate > ToDateRange)
+                                ToDateRange = startDate;
+                        }
+
+                        if (p_objItem.IPMClass.Equals("IPM.Note") || p_objItem.IPMClass.Equals("IPM.Appointment") || p_objItem.IPMClass.Equals("IPM.Schedule.Meeting.Request"))
+                        {
+                            bool IsDateContain = IsDateCovered(p_objItemDateTime.Date, UserInput.FromDateRange, UserInput.ToDateRange);
+                            if (IsDateContain)
+                            {
+                                CDT.Writer.CreateParams objParam1 = new CreateParams();
+                                objParam1.objGenericMsgItem = p_objItem;
+                                IsAdded = UserInput.IWriterObj.AddItem(p_objFolder, objParam1);
+                            }
+                            else {
+                                IsAdded = true;
+                            }
+                        }
+                    }
+                    else if (!UserInput.IsCreateOnePST)
+                    {
+                        for (int i = 0; i < UserInput.FromDateRange.Count && i < UserInput.ToDateRange.Count; i++)
+                        {
+                            // Single Date Range
+                            DateTime FromDateRange = DateTime.MaxValue;
+                            DateTime ToDateRange = DateTime.MinValue;
+
+                            DateTime startDate = (DateTime)UserInput.FromDateRange[i];
+                            DateTime endDate = (DateTime)UserInput.ToDateRange[i];
+
+                            if (startDate < FromDateRange)
+                                FromDateRange = startDate;
+
+                            if (endDate > ToDateRange)
+                                ToDateRange = endDate;
+
+                            if (p_objItemDateTime.Date >= FromDateRange.Date && p_objItemDateTime.Date <= ToDateRange.Date)
+                            {
+                                PSTName = Path.GetFileNameWithoutExtension(p_objFolder.m_strMailboxName.ToString()) + "_" + FromDateRange.Day.ToString() + "_" + FromDateRange.Month.ToString() + "_" + FromDateRange.Year.ToString() + "_to_" + ToDateRange.Day.ToString() + "_" + ToDateRange.Month.ToString() + "_" + ToDateRange.Year.ToString() + ".pst";
+
+                                if (!m_objDicWriterList.ContainsKey(PSTName))
+                                {
+                                    CreateWriterObject(PSTName);
+                                    m_objDicWriterList.Add(PSTName, UserInput.IWriterObj);
+                                }
+                                else
+                                {
+                                    if (m_objDicWriterList.ContainsKey(PSTName))
+                                    {
+                                        UserInput.IWriterObj = m_objDicWriterList[PSTName];
+                                    }
+                                }
+
+                                CDT.Writer.CreateParams objParam1 = new CreateParams();
+                                objParam1.objGenericMsgItem = p_objItem;
+
+                                IsAdded = UserInput.IWriterObj.AddItem(p_objFolder, objParam1);
+                            }
+                            else
+                            {
+                                IsAdded = true;
+                            }
+                        }
+                    }
+                }
+
+            }
+            catch (Exception ex)
+            {
+                m_objLogFile.Error(CLASS_NAME + "->SplitByDate()", ex);
+            }
+            return IsAdded;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private bool IsDateCovered(DateTime specificDate, ArrayList fromDateRange, ArrayList toDateRange)
+        {
+            for (int i = 0; i < fromDateRange.Count; i++)
+            {
+                DateTime startDate = (DateTime)fromDateRange[i];
+                DateTime endDate = (DateTime)toDateRange[i];
+
+                if (specificDate >= startDate && specificDate <= endDate)
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool SplitByFolder(Folder p_objFolder, GenericMessageItem p_objItem)
+        {
+            string PSTName = "";
+            bool IsAdded = true;
+            MessageClass.MaxPSTSize = 2199023255552;    //2TB
+
+            try
+            {
+                if (!UserInput.SingleFolderPST)
+                {
+                    PSTName = p_objFolder.m_strFolderName + ".pst";
+
+                    if (!m_objDicWriterList.ContainsKey(p_objFolder.m_objFolderID.m_strFolderID))
+                    {
+                        if (UserInput.IWriterObj != null)
+                        {
+                            UserInput.IWriterObj.Release();
+                        }
+
+                        CreateWriterObject(PSTName);
+                        m_objDicWriterList.Add(p_objFolder.m_objFolderID.m_strFolderID, UserInput.IWriterObj);
+                    }
+                    else
+                    {
+                        if (m_objDicWriterList.ContainsKey(p_objFolder.m_objFolderID.m_strFolderID))
+                        {
+                            UserInput.IWriterObj = m_objDicWriterList[p_objFolder.m_objFolderID.m_strFolderID];
+                        }
+                    }
+                }
+                else
+                {
+                    if (UserInput.FolderSize != 0)
+                    {
+                        if (UserInput.FolderUnit.Equals("MB"))
+                            MessageClass.MaxPSTSize = UserInput.FolderSize * 1024L * 1024L;
+
+                        if (UserInput.FolderUnit.Equals("GB"))
+                            MessageClass.MaxPSTSize = UserInput.FolderSize * 1024L * 1024L * 1024L;
+
+                        if (UserInput.FolderUnit.Equals("TB"))
+                            MessageClass.MaxPSTSize = UserInput.FolderSize * 1024L * 1024L * 1024L * 1024L;
+                    }
+
+                    PSTName = Path.GetFileNameWithoutExtension(UserInput.SourcePath) + ".pst";
+                    if (!m_objDicWriterList.ContainsKey(PSTName))
+                    {
+                        if (UserInput.IWriterObj != null)
+                        {
+                            UserInput.IWriterObj.Release();
+                        }
+
+                        CreateWriterObject(PSTName);
+                        m_objDicWriterList.Add(PSTName, UserInput.IWriterObj);
+                    }
+                    else
+                    {
+                        if (m_objDicWriterList.ContainsKey(PSTName))
+                        {
+                            UserInput.IWriterObj = m_objDicWriterList[PSTName];
+                        }
+                    }
+                }
+
+                CDT.Writer.CreateParams objParam1 = new CreateParams();
+                objParam1.objGenericMsgItem = p_objItem;
+                IsAdded = UserInput.IWriterObj.AddItem(p_objFolder, objParam1);
+            }
+            catch (Exception ex)
+            {
+                m_objLogFile.Error(CLASS_NAME + "->SplitByFolder()", ex);
+            }
+            return IsAdded;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool SplitByYear(Folder p_objFolder, GenericMessageItem p_objItem, DateTime p_objItemDateTime)
+        {
+            string PSTName = "";
+            bool IsAdded = true;
+            MessageClass.MaxPSTSize = 2199023255552;
+
+            try
+            {
+                int ItemYear = int.Parse(p_objItemDateTime.Year.ToString());
+
+                if ((ItemYear >= UserInput.FromYear) && (ItemYear <= UserInput.ToYear))
+                {
+                    PSTName = p_objItemDateTime.Year.ToString() + ".pst";
+
+                    if (!m_objDicWriterList.ContainsKey(p_objItemDateTime.Year.ToString()))
+                    {
+                        CreateWriterObject(PSTName);
+                        m_objDicWriterList.Add(p_objItemDateTime.Year.ToString(), UserInput.IWriterObj);
+                    }
+                    else
+                    {
+                        if (m_objDicWriterList.ContainsKey(p_objItemDateTime.Year.ToString()))
+                        {
+                            UserInput.IWriterObj = m_objDicWriterList[p_objItemDateTime.Year.ToString()];
+                        }
+                    }
+
+                    CDT.Writer.CreateParams objParam1 = new CreateParams();
+                    objParam1.objGenericMsgItem = p_objItem;
+                    IsAdded = UserInput.IWriterObj.AddItem(p_objFolder, objParam1);
+                }
+            }
+            catch (Exception ex)
+            {
+                m_objLogFile.Error(CLASS_NAME + "->SplitByYear()", ex);
+            }
+            return IsAdded;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool SplitByEmailID(Folder p_objFolder, Mail p_objItem)
+        {
+            bool IsAdded = true;
+            bool canAdded = false;
+            string PSTName = "";
+            MessageClass.MaxPSTSize = 2199023255552;
+
+            try
+            {
+                if ((p_objItem.SenderEmailAddress != null) && (UserInput.IsFrom))
+                {
+                    if (!string.IsNullOrEmpty(p_objItem.SenderEmailAddress) && UserInput.SelectedEmailIds.Contains(EmailID(p_objItem.SenderEmailAddress)))
+                    {
+                        canAdded = true;
+                    }
+                }
+
+                if ((p_objItem.To != null) && (UserInput.IsTo))
+                {
+                    string[] multiRecipients = p_objItem.To.Split(';');
+
+                    foreach (string recipients in multiRecipients)
+                    {
+                        if (!string.IsNullOrEmpty(p_objItem.To) && UserInput.SelectedEmailIds.Contains((EmailID(recipients) ?? string.Empty).Trim()))
+                        {
+                            canAdded = true;
+                        }
+                    }
+                }
+                if ((p_objItem.CC != null) && (UserInput.IsCC))
+                {
+                    string[] multiRecipients = p_objItem.CC.Split(';');
+
+                    foreach (string recipients in multiRecipients)
+                    {
+                        if (!string.IsNullOrEmpty(p_objItem.CC) && UserInput.SelectedEmailIds.Contains((EmailID(recipients) ?? string.Empty).Trim()))
+                        {
+                            canAdded = true;
+                        }
+                    }
+                }
+
+                if ((p_objItem.BCC != null) && (UserInput.IsBCC))
+                {
+                    string[] multiRecipients = p_objItem.BCC.Split(';');
+
+                    foreach (string recipients in multiRecipients)
+                    {
+                        if (!string.IsNullOrEmpty(p_objItem.BCC) && UserInput.SelectedEmailIds.Contains((EmailID(recipients) ?? string.Empty).Trim()))
+                        {
+                            canAdded = true;
+                        }
+                    }
+                }
+
+                {
+                    PSTName = Path.GetFileNameWithoutExtension(UserInput.SourcePath) + ".pst";
+
+                    if (!m_objDicWriterList.ContainsKey(PSTName))
+                    {
+                        CreateWriterObject(PSTName);
+                        m_objDicWriterList.Add(PSTName, UserInput.IWriterObj);
+                    }
+                    else
+                    {
+                        if (m_objDicWriterList.ContainsKey(PSTName))
+                        {
+                            UserInput.IWriterObj = m_objDicWriterList[PSTName];
+                        }
+                    }
+
+                    if (canAdded)
+                    {
+                        CDT.Writer.CreateParams objParam1 = new CreateParams();
+                        objParam1.objGenericMsgItem = p_objItem;
+                        IsAdded = UserInput.IWriterObj.AddItem(p_objFolder, objParam1);
+                    }
+                    else
+                    {
+                        IsAdded = true;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                m_objLogFile.Error(CLASS_NAME + "->SplitByEmailID()", ex);
+            }
+            return IsAdded;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool SplitByCategory(Folder p_objFolder, GenericMessageItem p_objItem, string Type)
+        {
+            string PSTName = "";
+            bool IsAdded = true;
+            MessageClass.MaxPSTSize = 2199023255552;
+
+            try
+            {
+                PSTName = Type + ".pst";
+
+                if (!m_objDicWriterList.ContainsKey(PSTName))
+                {
+                    CreateWriterObject(PSTName);
+                    m_objDicWriterList.Add(PSTName, UserInput.IWriterObj);
+                }
+                else
+                {
+                    if (m_objDicWriterList.ContainsKey(PSTName))
+                    {
+                        UserInput.IWriterObj = m_objDicWriterList[PSTName];
+                    }
+                }
+
+                CDT.Writer.CreateParams objParam1 = new CreateParams();
+                objParam1.objGenericMsgItem = p_objItem;
+                IsAdded = UserInput.IWriterObj.AddItem(p_objFolder, objParam1);
+            }
+            catch (Exception ex)
+            {
+                m_objLogFile.Error(CLASS_NAME + "->SplitByCategory()", ex);
+            }
+            return IsAdded;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static string CheckExistance(string p_dirPath)
+        {
+            string strDirPath = p_dirPath;
+            short numbering = 1;
+
+            while (Directory.Exists(strDirPath))
+            {
+                strDirPath = p_dirPath + "(" + Convert.ToString(numbering) + ")";
+                numbering++;
+            }
+            return strDirPath;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void CreateWriterObject(string pstpath)
+        {
+            CDT.WriterManager.WriterManager WriterManagerObject = new CDT.WriterManager.WriterManager();
+
+            try
+            {
+                CDT.Writer.SysWriterCommon.CreateWriterParams p_objData = null;
+
+                p_objData = new CDT.Writer.SysWriterCommon.CreateWriterParams();
+
+                string storefile = null;
+                object[] mParams = new object[1];
+                string asWriterPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\" + "PAW.dll";
+
+                storefile = MessageClass.PathForWriter + "\\" + pstpath;
+                if (storefile.Length > 250)
+                {
+                    storefile = storefile.Substring(0, 240) + ".pst";
+                }
+
+                p_objData.p_strPath = storefile;
+                p_objData.objMode = CDT.Writer.SysWriterCommon.Mode.CREATE;
+                p_objData.SizeLimit = MessageClass.MaxPSTSize;
+                mParams[0] = p_objData;
+
+                UserInput.objWriterManager.GetWriterObj("PST", "PSTWriterFactory", asWriterPath, WriterManagerObject, mParams);
+            }
+            catch (Exception ex)
+            {
+                m_objLogFile.Error(CLASS_NAME + "->CreateWriterObject()", ex);
+            }
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public string EmailID(string text)
+        {
+            string EmailID = null;
+
+            try
+            {
+                string pattern = @"\b[A-Z0-9._-]+@[A-Z0-9][A-Z0-9.-]{0,61}[A-Z0-9]\.[A-Z.]{2,6}\b";
+                System.Text.RegularExpressions.MatchCollection mc = System.Text.RegularExpressions.Regex.Matches(text, pattern, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+
+                foreach (System.Text.RegularExpressions.Match m in mc)
+                {
+                    EmailID = m.Value;
+                }
+
+            }
+            catch (Exception ex)
+            {
+                m_objLogFile.Error(CLASS_NAME + "->EmailID()", ex);
+            }
+            return EmailID;
+        }
+    }
+}
