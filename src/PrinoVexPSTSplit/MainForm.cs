@@ -530,7 +530,7 @@ namespace RalvoVik
                         if (chkBox_RemoveDuplicates.Checked)
                         {
                             Application.DoEvents();
-                            m_filepath = m_strfoldrPath + "\\Duplicate.csv";
+                            m_filepath = Path.Combine(m_strfoldrPath, "Duplicate.csv");
 
                             try
                             {

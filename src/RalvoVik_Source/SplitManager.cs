@@ -1,12 +1,12 @@
 using log4net;
 using System;
 using System.Collections;
-using CDT.SysMessagingItems;
+using TORTEZA.SysMessagingItems;
 using RalvoVik.Classes;
 using System.IO;
 using System.Collections.Generic;
 using RalvoVik.ViewModel;
-using CDT.Writer;
+using TORTEZA.Writer;
 using SysStartUpHelper;
 using System.Reflection;
 using System.Runtime.CompilerServices;
@@ -482,7 +482,7 @@ namespace RalvoVik.Model
                     }
                 }
 
-                CDT.Writer.CreateParams objParam1 = new CreateParams();
+                TORTEZA.Writer.CreateParams objParam1 = new CreateParams();
                 objParam1.objGenericMsgItem = p_objItem;
                 IsAdded = UserInput.IWriterObj.AddItem(p_objFolder, objParam1);
             }
@@ -521,7 +521,7 @@ namespace RalvoVik.Model
                             }
                         }
 
-                        CDT.Writer.CreateParams objParam1 = new CreateParams();
+                        TORTEZA.Writer.CreateParams objParam1 = new CreateParams();
                         objParam1.objGenericMsgItem = p_objItem;
 
                         IsAdded = UserInput.IWriterObj.AddItem(p_objFolder, objParam1);
@@ -543,7 +543,7 @@ namespace RalvoVik.Model
                             }
                         }
 
-                        CDT.Writer.CreateParams objParam1 = new CreateParams();
+                        TORTEZA.Writer.CreateParams objParam1 = new CreateParams();
                         objParam1.objGenericMsgItem = p_objItem;
 
                         IsAdded = UserInput.IWriterObj.AddItem(p_objFolder, objParam1);
@@ -588,7 +588,7 @@ namespace RalvoVik.Model
                             bool IsDateContain = IsDateCovered(p_objItemDateTime.Date, UserInput.FromDateRange, UserInput.ToDateRange);
                             if (IsDateContain)
                             {
-                                CDT.Writer.CreateParams objParam1 = new CreateParams();
+                                TORTEZA.Writer.CreateParams objParam1 = new CreateParams();
                                 objParam1.objGenericMsgItem = p_objItem;
                                 IsAdded = UserInput.IWriterObj.AddItem(p_objFolder, objParam1);
                             }
@@ -631,7 +631,7 @@ namespace RalvoVik.Model
                                     }
                                 }
 
-                                CDT.Writer.CreateParams objParam1 = new CreateParams();
+                                TORTEZA.Writer.CreateParams objParam1 = new CreateParams();
                                 objParam1.objGenericMsgItem = p_objItem;
 
                                 IsAdded = UserInput.IWriterObj.AddItem(p_objFolder, objParam1);
@@ -732,7 +732,7 @@ namespace RalvoVik.Model
                     }
                 }
 
-                CDT.Writer.CreateParams objParam1 = new CreateParams();
+                TORTEZA.Writer.CreateParams objParam1 = new CreateParams();
                 objParam1.objGenericMsgItem = p_objItem;
                 IsAdded = UserInput.IWriterObj.AddItem(p_objFolder, objParam1);
             }
@@ -770,7 +770,7 @@ namespace RalvoVik.Model
                         }
                     }
 
-                    CDT.Writer.CreateParams objParam1 = new CreateParams();
+                    TORTEZA.Writer.CreateParams objParam1 = new CreateParams();
                     objParam1.objGenericMsgItem = p_objItem;
                     IsAdded = UserInput.IWriterObj.AddItem(p_objFolder, objParam1);
                 }
@@ -855,7 +855,7 @@ namespace RalvoVik.Model
 
                     if (canAdded)
                     {
-                        CDT.Writer.CreateParams objParam1 = new CreateParams();
+                        TORTEZA.Writer.CreateParams objParam1 = new CreateParams();
                         objParam1.objGenericMsgItem = p_objItem;
                         IsAdded = UserInput.IWriterObj.AddItem(p_objFolder, objParam1);
                     }
@@ -895,7 +895,7 @@ namespace RalvoVik.Model
                     }
                 }
 
-                CDT.Writer.CreateParams objParam1 = new CreateParams();
+                TORTEZA.Writer.CreateParams objParam1 = new CreateParams();
                 objParam1.objGenericMsgItem = p_objItem;
                 IsAdded = UserInput.IWriterObj.AddItem(p_objFolder, objParam1);
             }
@@ -923,26 +923,26 @@ namespace RalvoVik.Model
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void CreateWriterObject(string pstpath)
         {
-            CDT.WriterManager.WriterManager WriterManagerObject = new CDT.WriterManager.WriterManager();
+            TORTEZA.WriterManager.WriterManager WriterManagerObject = new TORTEZA.WriterManager.WriterManager();
 
             try
             {
-                CDT.Writer.SysWriterCommon.CreateWriterParams p_objData = null;
+                TORTEZA.Writer.SysWriterCommon.CreateWriterParams p_objData = null;
 
-                p_objData = new CDT.Writer.SysWriterCommon.CreateWriterParams();
+                p_objData = new TORTEZA.Writer.SysWriterCommon.CreateWriterParams();
 
                 string storefile = null;
                 object[] mParams = new object[1];
-                string asWriterPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\" + "PAW.dll";
+                string asWriterPath = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "PAW.dll");
 
-                storefile = MessageClass.PathForWriter + "\\" + pstpath;
+                storefile = Path.Combine(MessageClass.PathForWriter, pstpath);
                 if (storefile.Length > 250)
                 {
                     storefile = storefile.Substring(0, 240) + ".pst";
                 }
 
                 p_objData.p_strPath = storefile;
-                p_objData.objMode = CDT.Writer.SysWriterCommon.Mode.CREATE;
+                p_objData.objMode = TORTEZA.Writer.SysWriterCommon.Mode.CREATE;
                 p_objData.SizeLimit = MessageClass.MaxPSTSize;
                 mParams[0] = p_objData;
 

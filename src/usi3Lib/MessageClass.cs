@@ -13,6 +13,7 @@ namespace RalvoVik.Classes
         public static string strAppTitle;
         public static string strAppVersion;
         public static string strAppName;
+        public static string strEmptyMessage = "";
         public static string ShortVersion;
         public static string ReaderXMLFileName;
         public static string ReaderName;

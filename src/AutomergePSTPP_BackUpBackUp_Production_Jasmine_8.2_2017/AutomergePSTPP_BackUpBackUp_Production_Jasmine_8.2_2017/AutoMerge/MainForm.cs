@@ -8,7 +8,7 @@ using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using CDT.MailExaminerCommon;
+using TORTEZA.MailExaminerCommon;
 using log4net;
 using SysFramework.Tools;
 using SysStartUpHelper;
@@ -27,7 +27,7 @@ namespace RalvoVik
         #region Data_Members
         ToolTip toolTip = new ToolTip();
         public string ToolName = System.Configuration.ConfigurationManager.AppSettings.Get("Product Name");
-        public static RalvoVik.View.UserControls.Split_EmailId objEmailID;
+        public static RalvoVik.View.UserControls.Split_EmailId objEmailID = new RalvoVik.View.UserControls.Split_EmailId();
 
         public ScanFile sobj = new ScanFile();
         public BackgroundWorker f_objBagW;

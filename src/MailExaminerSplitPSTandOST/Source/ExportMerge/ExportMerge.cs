@@ -11,7 +11,7 @@ using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using CDT.MailExaminerCommon;
+using TORTEZA.MailExaminerCommon;
 using log4net;
 using log4net.Appender;
 using log4net.Config;
@@ -415,7 +415,7 @@ namespace RalvoVik
             {
                 MessageClass.ScanDecision = 0;
                 ResetAllControlValue();
-                Split_EmailId module = new Split_EmailId();
+                objEmailID = new Split_EmailId();
                 pnl_options.Controls.Clear();
                 pnl_options.Controls.Add(objEmailID);
                 
@@ -531,7 +531,7 @@ namespace RalvoVik
                             }
                             if (!UserInput.Corruptedfiles.Contains(tveFolderList.Nodes[0].Nodes[i].Text))
                             {
-                                tveFolderList.Nodes.Remove(tveFolderList.Nodes[0].Nodes[i]);
+                                tveFolderList.Nodes[0].Nodes[i].Remove();
                                 t++;
                             }
                         }

@@ -499,7 +499,7 @@ namespace RalvoVik.Model
                 m_objMainForm.lnklbl_MergedPSTPathvalue.Text = m_DestPath;
                 m_objMainForm.lbl_ReportPath.Visible = true;
                 m_objMainForm.lnklbl_ReportPathvalue.Visible = true;
-                m_objMainForm.lnklbl_ReportPathvalue.Text = System.IO.Path.GetDirectoryName(m_DestPath) + "\\Report";
+                m_objMainForm.lnklbl_ReportPathvalue.Text = Path.Combine(System.IO.Path.GetDirectoryName(m_DestPath), "Report");
             }
             catch (Exception e)
             {
@@ -2317,13 +2317,13 @@ namespace RalvoVik.Model
                 if (m_objMainForm.chkBox_ReportFormat.Checked)
                 {
                     ExportReport.m_format = m_ReportFormat.PDF;
-                    ExportReport.m_reportPath = Path.GetDirectoryName(p_str_Destination) + "\\Report\\Export Report\\" + p_str_Source + ".pdf";
+                    ExportReport.m_reportPath = Path.Combine(p_str_Destination, "Report", "Export Report", p_str_Source + ".pdf");
 
                 }
                 else
                 {
                     ExportReport.m_format = m_ReportFormat.CSV;
-                    ExportReport.m_reportPath = p_str_Destination + "\\Report\\Export Report\\" + p_str_Source + ".csv";
+                    ExportReport.m_reportPath = Path.Combine(p_str_Destination, "Report", "Export Report", p_str_Source + ".csv");
                 }
 
                 ExportReport.m_Source = p_str_Source;
@@ -2360,13 +2360,13 @@ namespace RalvoVik.Model
                 if (m_objMainForm.chkBox_ReportFormat.Checked)
                 {
                     FailedReport.m_format = m_ReportFormat.PDF;
-                    FailedReport.m_reportPath = Path.GetDirectoryName(p_str_Destination) + "\\Report\\Fail Report\\" + p_str_Source + ".pdf";
+                    FailedReport.m_reportPath = Path.Combine(p_str_Destination, "Report", "Fail Report", p_str_Source + ".pdf");
 
                 }
                 else
                 {
                     FailedReport.m_format = m_ReportFormat.CSV;
-                    FailedReport.m_reportPath = p_str_Destination + "\\Report\\Fail Report\\" + p_str_Source + ".csv";
+                    FailedReport.m_reportPath = Path.Combine(p_str_Destination, "Report", "Fail Report", p_str_Source + ".csv");
                 }
 
 

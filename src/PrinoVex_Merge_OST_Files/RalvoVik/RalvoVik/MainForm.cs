@@ -381,16 +381,16 @@ namespace RalvoVik
                     }
                     if (cmbSelectMbGb.SelectedItem.ToString() == "MB")
                     {
-                        if (MessageClass.MaxPSTSize > Convert.ToInt64((numericUpDown1.Value) * 1024 * 1024))
+                        if (MessageClass.MaxPSTSize > System.Convert.ToInt64((numericUpDown1.Value) * 1024 * 1024))
                         {
-                            MessageClass.MaxPSTSize = Convert.ToInt64((numericUpDown1.Value) * 1024 * 1024);
+                            MessageClass.MaxPSTSize = System.Convert.ToInt64((numericUpDown1.Value) * 1024 * 1024);
                         }
                     }
                     else
                     {
-                        if (MessageClass.MaxPSTSize > Convert.ToInt64((numericUpDown1.Value) * 1024 * 1024 * 1024))
+                        if (MessageClass.MaxPSTSize > System.Convert.ToInt64((numericUpDown1.Value) * 1024 * 1024 * 1024))
                         {
-                            MessageClass.MaxPSTSize = Convert.ToInt64((numericUpDown1.Value) * 1024 * 1024 * 1024);
+                            MessageClass.MaxPSTSize = System.Convert.ToInt64((numericUpDown1.Value) * 1024 * 1024 * 1024);
                         }
 
                     }
@@ -421,7 +421,7 @@ namespace RalvoVik
                 if (m_MergeInOutlookProfile==true && !String.IsNullOrEmpty(m_OutlookProfName))
                 {
                     string tempPath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
-                    tempPath =tempPath+@"\OutlookProfile\"+ m_OutlookProfName;
+                    tempPath = Path.Combine(tempPath, "OutlookProfile", m_OutlookProfName);
                     if (!Directory.Exists(tempPath))
                     {
                         Directory.CreateDirectory(tempPath);

@@ -112,12 +112,12 @@ namespace RalvoVik.Model
                 GetClassNameFromReaderXMLFile(out p_MethodName, out p_ReaderClassName);
                 TORTEZA.ReaderManager.ReaderManager objReaderManager = new TORTEZA.ReaderManager.ReaderManager();
 
-                p_AssemblyName = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + "\\" + p_ReaderClassName;
+                p_AssemblyName = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), p_ReaderClassName);
 
                 CreateParam objCreateParam = new CreateParam();
 
                 objCreateParam.m_strSourcePath = p_SrcPath;
-                objCreateParam.m_strDestinationPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + "\\CDTPL\\PrinoVex Split PST\\";
+                objCreateParam.m_strDestinationPath = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData), "CDTPL", "PrinoVex Split PST");
                 if (!System.IO.Directory.Exists(objCreateParam.m_strDestinationPath))
                 {
                     System.IO.Directory.CreateDirectory(objCreateParam.m_strDestinationPath);
@@ -235,7 +235,7 @@ namespace RalvoVik.Model
                                 {
                                     if (i.Text == RalvoVik.Classes.UserInput.m_MailBoxName)
                                     {
-                                        m_objMainForm.tveFolderList.Nodes.Remove(i);
+                                        MailBox.Nodes.Remove(i);
                                             break;
                                     }
                                 }
@@ -504,8 +504,8 @@ namespace RalvoVik.Model
             XmlDocument objXmlDocument = null;
             try
             {
-                string strXmlFilePath = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + "\\XML\\" +
-                    RalvoVik.Classes.MessageClass.ReaderXmlFilePath;
+                string strXmlFilePath = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "XML",
+                    RalvoVik.Classes.MessageClass.ReaderXmlFilePath);
                 if (System.IO.File.Exists(strXmlFilePath))
                 {
                     objFileProtection = new FileProtection();
