@@ -415,7 +415,7 @@ namespace RalvoVik
                     //code for checking access of destination input by user
                     try
                     {
-                        using (File.Create(m_DestinationPath + "\\" + Path.GetRandomFileName(), 1, FileOptions.DeleteOnClose))
+                        using (File.Create(Path.Combine(m_DestinationPath, Path.GetRandomFileName()), 1, FileOptions.DeleteOnClose))
                         {
                         }
                     }
@@ -493,7 +493,7 @@ namespace RalvoVik
 
                         Regex objValidatePattern = new Regex("^(([a-zA-Z]\\:)|(\\\\))(\\\\{1}|((\\\\{1})[^\\\\]([^/:*?<>\"|]*))+)$");
 
-                        if (!objValidatePattern.IsMatch(@txtSavePst.Text))
+                        if (!objValidatePattern.IsMatch(@txtSavePst.Text) && !(Path.DirectorySeparatorChar == '/' && Path.IsPathRooted(txtSavePst.Text)))
                         {
                             Application.DoEvents();
                             SysUtil.ShowAlert(MessageClass.strAppName, MessageClass.strEmptyMessage, "Please select proper destination path to export.", Choice.OK, IconType.Information);
@@ -673,6 +673,8 @@ namespace RalvoVik
                     btn_Browse.Enabled = false;
                     ToolStripMenuItem_AddFolder.Enabled = false;
 
+                    // Mono marshals (InvokeRequired) only to a control whose window exists: create the tree's and the grid's here, on this thread.
+                    IntPtr hTree = tveFolderList.Handle, hGrid = dataGridView_DisplayExport.Handle;
                     BackgroundWorker f_objBG = new BackgroundWorker();
                     f_objBG.DoWork += new DoWorkEventHandler(f_objBG_DoWork);
                     f_objBG.RunWorkerCompleted += new RunWorkerCompletedEventHandler(f_objBG_RunWorkerCompleted);
@@ -747,15 +749,15 @@ namespace RalvoVik
                 try
                 {
                     ProcessTempPath(MessageClass.TempPath);
-                    if (Directory.Exists(Application.StartupPath + "\\Report"))
+                    if (Directory.Exists(Path.Combine(Application.StartupPath, "Report")))
                     {
-                        ProcessTempPath(Application.StartupPath + "\\Report");
-                        Directory.Delete(Application.StartupPath + "\\Report");
+                        ProcessTempPath(Path.Combine(Application.StartupPath, "Report"));
+                        Directory.Delete(Path.Combine(Application.StartupPath, "Report"));
                     }
-                    if (Directory.Exists(Application.StartupPath + "\\Temp"))
+                    if (Directory.Exists(Path.Combine(Application.StartupPath, "Temp")))
                     {
-                        ProcessTempPath(Application.StartupPath + "\\Temp");
-                        Directory.Delete(Application.StartupPath + "\\Temp");
+                        ProcessTempPath(Path.Combine(Application.StartupPath, "Temp"));
+                        Directory.Delete(Path.Combine(Application.StartupPath, "Temp"));
                     }
                 }
                 catch (System.Exception)

@@ -777,6 +777,7 @@ namespace RalvoVik
             // tveFolderList
             // 
             this.tveFolderList.CheckBoxes = true;
+            this.tveFolderList.Enabled = false;
             this.tveFolderList.HideSelection = false;
             this.tveFolderList.ImageIndex = 0;
             this.tveFolderList.ImageList = this.imlTreeIconss;

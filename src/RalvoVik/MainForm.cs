@@ -255,7 +255,7 @@ namespace RalvoVik
         {
             try
             {
-                string text = Application.StartupPath + "\\Prerequisite.txt";
+                string text = Path.Combine(Application.StartupPath, "Prerequisite.txt");
                 if (File.Exists(text))
                 {
                     File.Delete(text);

@@ -127,7 +127,7 @@ namespace RalvoVik.Classes
             ReaderXmlFilePath = "Reader.xml";
             TempReaderobject = null;
             m_TempObjMainForm = null;
-            TempPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\CDTPL\PrinoVex Split PST\";
+            TempPath = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "CDTPL", "PrinoVex Split PST");
             dataTable = null;
             PathForWriter = "";
             ScanDecision = 0;

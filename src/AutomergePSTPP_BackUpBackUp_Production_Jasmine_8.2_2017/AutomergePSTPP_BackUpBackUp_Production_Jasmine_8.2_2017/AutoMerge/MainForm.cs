@@ -61,7 +61,7 @@ namespace RalvoVik
         public string m_ReportDestPath = null;
         private static string f_FilePath = null;
 
-        MD5_Properties m_MD5_PropertiesObj = null;
+        MD5_Properties m_MD5_PropertiesObj = new MD5_Properties();
         internal ContactFields objContFiled = new ContactFields();
         public static System.IO.StreamWriter m_strmwrFile;
 
@@ -146,7 +146,7 @@ namespace RalvoVik
                     return;
                 }
             }
-            string strPath1 = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + @"\pad.pcf";
+            string strPath1 = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "pad.pcf");
             if (m_IsDemoVersion == false && System.IO.File.Exists(strPath1) && PreActivatedbtn == false)
             {
                 reActivateLicenseToolStripMenuItem.Enabled = true;

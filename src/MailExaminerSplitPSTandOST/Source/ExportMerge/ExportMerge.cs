@@ -156,7 +156,7 @@ namespace RalvoVik
             try
             {
                 if (SysUtil.ShowAlert(ConfigurationManager.AppSettings["Product Name"], "Do you want to activate the product using new activation key?", Choice.YesNoOption, IconType.WarningMessage) == DialogResult.Yes)
-                    ValidateParameters.DeletePCFFile(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + @"\" + "pad.pcf");
+                    ValidateParameters.DeletePCFFile(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "pad.pcf"));
                 else
                     return;
             }
@@ -482,7 +482,7 @@ namespace RalvoVik
                         
                         try
                         {
-                            using (File.Create(UserInput.DestinationPath + "\\"+ Path.GetRandomFileName(), 1, FileOptions.DeleteOnClose))
+                            using (File.Create(Path.Combine(UserInput.DestinationPath, Path.GetRandomFileName()), 1, FileOptions.DeleteOnClose))
                             {}
                             
                         }

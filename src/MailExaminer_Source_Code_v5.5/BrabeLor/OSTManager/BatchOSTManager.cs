@@ -1636,16 +1636,16 @@ namespace RalvoVik.Model
                             try
                             {
                                 m_objMainForm.ProcessTempPath(MessageClass.TempPath);
-                                if (Directory.Exists(Application.StartupPath + @"\Report"))
+                                if (Directory.Exists(Path.Combine(Application.StartupPath, "Report")))
                                 {
-                                    m_objMainForm.ProcessTempPath(Application.StartupPath + @"\Report");
-                                    Directory.Delete(Application.StartupPath + @"\Report");
+                                    m_objMainForm.ProcessTempPath(Path.Combine(Application.StartupPath, "Report"));
+                                    Directory.Delete(Path.Combine(Application.StartupPath, "Report"));
                                 }
 
-                                if (Directory.Exists(Application.StartupPath + @"\Temp"))
+                                if (Directory.Exists(Path.Combine(Application.StartupPath, "Temp")))
                                 {
-                                    m_objMainForm.ProcessTempPath(Application.StartupPath + @"\Temp");
-                                    Directory.Delete(Application.StartupPath + @"\Temp");
+                                    m_objMainForm.ProcessTempPath(Path.Combine(Application.StartupPath, "Temp"));
+                                    Directory.Delete(Path.Combine(Application.StartupPath, "Temp"));
                                 }
                             }
                             catch (Exception exDelegate)
@@ -2063,6 +2063,7 @@ namespace RalvoVik.Model
 
 
                         RalvoVik.Classes.UserInput.Reader_List.TryGetValue(filePathstName, out m_objReader);
+                        m_objReaderManager.m_objIReader2 = m_objReader; // the reader StopProcess stops is the one splitting now
                         string fileName = Path.GetFileName(filePathstName);
 
 

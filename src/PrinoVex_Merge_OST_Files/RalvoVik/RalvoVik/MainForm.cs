@@ -46,7 +46,7 @@ namespace RalvoVik
                     m_destinationDirPath = "";
                     try
                     {
-                        using (File.Create((m_DestinationPath + @"\" + System.IO.Path.GetRandomFileName()), 1, FileOptions.DeleteOnClose))
+                        using (File.Create(System.IO.Path.Combine(m_DestinationPath, System.IO.Path.GetRandomFileName()), 1, FileOptions.DeleteOnClose))
                         {
 
                         }
@@ -407,6 +407,17 @@ namespace RalvoVik
                     }
                 }
 
+                // The destination is chosen on this tab: the profile picked here is the one the split goes to.
+                if (rdobtnMergeOF.Checked)
+                {
+                    if (combOutlookProfile.Items.Count == 0)
+                    {
+                        SysUtil.ShowAlert(MessageClass.strAppName, "Please configure outlook profile.");
+                        return;
+                    }
+                    m_OutlookProfName = combOutlookProfile.Text;
+                }
+
                 if (String.IsNullOrEmpty(m_destinationDirPath))
                 {
                     exportDestLinklbl.Text = m_DestinationPath;
@@ -489,27 +500,27 @@ namespace RalvoVik
                 {
                     ProcessTempPath(MessageClass.TempPath);
 
-                    if (Directory.Exists(Application.StartupPath + "\\Report"))
+                    if (Directory.Exists(Path.Combine(Application.StartupPath, "Report")))
                     {
-                        ProcessTempPath(Application.StartupPath + "\\Report");
-                        Directory.Delete(Application.StartupPath + "\\Report");
+                        ProcessTempPath(Path.Combine(Application.StartupPath, "Report"));
+                        Directory.Delete(Path.Combine(Application.StartupPath, "Report"));
 
                     }
-                    if (Directory.Exists(Application.StartupPath + "\\Temp"))
+                    if (Directory.Exists(Path.Combine(Application.StartupPath, "Temp")))
                     {
-                        ProcessTempPath(Application.StartupPath + "\\Temp");
-                        Directory.Delete(Application.StartupPath + "\\Temp");
+                        ProcessTempPath(Path.Combine(Application.StartupPath, "Temp"));
+                        Directory.Delete(Path.Combine(Application.StartupPath, "Temp"));
 
                     }
                     if (ToolName == "PrinoVex OST Splitter")
                     {
-                        if (File.Exists(MessageClass.PathForWriter + "\\SplitOSTFile.pst"))
-                            File.Delete(MessageClass.PathForWriter + "\\SplitOSTFile.pst");
+                        if (File.Exists(Path.Combine(MessageClass.PathForWriter, "SplitOSTFile.pst")))
+                            File.Delete(Path.Combine(MessageClass.PathForWriter, "SplitOSTFile.pst"));
                     }
                     else if (ToolName == "PrinoVex Split PST")
                     {
-                        if (File.Exists(MessageClass.PathForWriter + "\\SplitPSTFile.pst"))
-                            File.Delete(MessageClass.PathForWriter + "\\SplitPSTFile.pst");
+                        if (File.Exists(Path.Combine(MessageClass.PathForWriter, "SplitPSTFile.pst")))
+                            File.Delete(Path.Combine(MessageClass.PathForWriter, "SplitPSTFile.pst"));
                     }
                 }
                 catch (Exception) { }

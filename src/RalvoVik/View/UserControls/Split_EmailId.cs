@@ -158,6 +158,11 @@ namespace RalvoVik.View.UserControls
             try
             {
                 MessageClass.FetchclickAndScan = true;
+                // a new scan: the previous scan's readers and folders go, as Back clears them
+                UserInput.Reader_List.Clear();
+                UserInput.FolderWith_Object.Clear();
+                UserInput.OnlyFolder_Path.Clear();
+                UserInput.Corruptedfiles.Clear();
                 BatchOSTManager.m_objMainForm.CallRecursive(sender, e);
             }
             catch (Exception ex)

@@ -16,6 +16,17 @@ namespace RalvoVik.View.UserControls
             UserInput.SplitUnit = comboBox_Unit.SelectedItem.ToString();
         }
 
+        /// <summary>The form may reset UserInput after making this control (btn_home): what it shows holds again when it is shown.</summary>
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (Visible)
+            {
+                UserInput.SplitSize = (long)numericUpDown_Size.Value;
+                UserInput.SplitUnit = comboBox_Unit.SelectedItem.ToString();
+            }
+        }
+
         private void numericUpDown_Size_ValueChanged(object sender, EventArgs e)
         {
             UserInput.SplitSize = (long)numericUpDown_Size.Value;

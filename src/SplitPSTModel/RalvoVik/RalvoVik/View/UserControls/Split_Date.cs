@@ -97,6 +97,8 @@ namespace RalvoVik.View.UserControls
             else
             {
                 DataGrid_DateRange.Rows.Clear();
+                UserInput.FromDateRange.Clear();
+                UserInput.ToDateRange.Clear();
                 btnAddDateRange.Enabled = false;
                 btnRemoveDateRange.Enabled = false;
                 dateTimePicker_date.Enabled = true;
