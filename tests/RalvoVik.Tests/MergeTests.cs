@@ -72,6 +72,7 @@ namespace RalvoVik.Tests
             UserInput.Reader_List.Clear();
             MessageClass.ScanDecision = 0;
             MessageClass.MergeContacts = false;
+            UserInput.IsSplitStart = false; // as Home leaves it after a split
             SysUtil.TestAnswer = m => DialogResult.OK;
             MainForm form = Harness.NewMainForm();
             foreach (string file in p_files)
@@ -86,7 +87,14 @@ namespace RalvoVik.Tests
             Harness.Field<TextBox>(form, "txtSavePst").Text = p_strDest;
             p_options(form);
             Harness.Call(form, "btn_MergePST_Click", form, EventArgs.Empty);
-            Harness.WaitFor(() => Harness.Field<Button>(form, "btn_stopMerge").Text == "Close");
+            try
+            {
+                Harness.WaitFor(() => Harness.Field<Button>(form, "btn_stopMerge").Text == "Close");
+            }
+            catch (Exception ex)
+            {
+                throw new Exception("The merge did not end; last message: " + SysUtil.LastMessage, ex);
+            }
             Harness.Pump(200);
             return form;
         }

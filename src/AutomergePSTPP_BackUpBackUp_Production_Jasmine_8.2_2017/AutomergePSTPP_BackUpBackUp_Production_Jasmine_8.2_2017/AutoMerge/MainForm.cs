@@ -189,7 +189,7 @@ namespace RalvoVik
             {
                 UserInput.SplitType = "splitbysize";
                 //To create the appdata folder for storing the temporary folders
-                string MyPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\BRASATRO\\PrinoVex Split PST\\";
+                string MyPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "BRASATRO", "PrinoVex Split PST");
                 if (!Directory.Exists(MyPath))
                 {
                     Directory.CreateDirectory(MyPath);
@@ -263,11 +263,11 @@ namespace RalvoVik
                 OpenFileDialog openfileDialog = new OpenFileDialog();
                 if (productname == "PrinoVex OST Splitter")
                 {
-                    openfileDialog.Filter = "OST Files (*.ost)|*.OST";
+                    openfileDialog.Filter = "OST Files (*.ost)|*.ost;*.OST";
                 }
                 else
                 {
-                    openfileDialog.Filter = "PST Files (*.pst)|*.PST";
+                    openfileDialog.Filter = "PST Files (*.pst)|*.pst;*.PST";
                 }
                 openfileDialog.Multiselect = true;
                 if (openfileDialog.ShowDialog() == DialogResult.OK)

@@ -799,7 +799,7 @@ namespace RalvoVik
         {
             OpenFileDialog openFileDialog1 = new OpenFileDialog();//For Opening File
 
-            openFileDialog1.Filter = "PST Files (*.pst)|*.PST";
+            openFileDialog1.Filter = "PST Files (*.pst)|*.pst;*.PST";
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 String[] openFiles = openFileDialog1.FileNames;
@@ -823,6 +823,8 @@ namespace RalvoVik
                 string tempPath = "";
                 tempPath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
                 txtdestMergeNew.Text = tempPath ;
+                m_DestinationPath = txtdestMergeNew.Text;
+                m_destinationDirPath = "";
                 
                 btnDestNewPSTPath.Visible = true;
 
