@@ -205,7 +205,7 @@ namespace RalvoVik
             // 
             this.ToolStripMenuItem_AddFolder.Name = "ToolStripMenuItem_AddFolder";
             this.ToolStripMenuItem_AddFolder.Text = "Add Folder...";
-            this.ToolStripMenuItem_AddFolder.Click += new System.EventHandler(this.ToolStripMenuItem_AddFolder_Click);
+            this.ToolStripMenuItem_AddFolder.Click += new System.EventHandler(this.button_AddFolder_Click);
             // 
             // toolstrip_displayname
             // 

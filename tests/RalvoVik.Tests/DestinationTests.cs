@@ -59,6 +59,26 @@ namespace RalvoVik.Tests
         }
 
         [Fact]
+        public void AnOutputFolderThatCannotBeMadeGetsNothingWrittenElsewhere()
+        {
+            string strCurrent = Environment.CurrentDirectory;
+            string strElsewhere = Harness.NewFolder();
+            MainForm form = DuplicateTests.ToFilterTab(Harness.NewFolder(), "/proc/" + Guid.NewGuid().ToString("N")); // typed: no folder can be made there
+            try
+            {
+                Environment.CurrentDirectory = strElsewhere;
+                DuplicateTests.RunSplit(form);
+                Assert.Empty(Directory.EnumerateFileSystemEntries(strElsewhere));
+            }
+            finally
+            {
+                Environment.CurrentDirectory = strCurrent;
+                SysUtil.TestAnswer = m => DialogResult.No;
+                form.Dispose();
+            }
+        }
+
+        [Fact]
         public void WithoutAnOutlookProfileTheSplitSaysSoAndDoesNotStart()
         {
             MainForm form = DuplicateTests.ToFilterTab(Harness.NewFolder());

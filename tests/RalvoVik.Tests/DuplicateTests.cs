@@ -38,7 +38,7 @@ namespace RalvoVik.Tests
         }
 
         /// <summary>Scans the mailbox, leaves the form on tbFilter.</summary>
-        internal static MainForm ToFilterTab(string p_strDir)
+        internal static MainForm ToFilterTab(string p_strDir, string p_strDest = null)
         {
             SysUtil.TestAnswer = m => DialogResult.OK;
             string strSource = Path.Combine(p_strDir, "Box.pst");
@@ -46,7 +46,7 @@ namespace RalvoVik.Tests
             ResetStatics();
             MainForm form = Harness.NewMainForm();
             form.m_objMainFormPresenter.AddFile(strSource);
-            Harness.Field<TextBox>(form, "txt_destinationpath").Text = p_strDir;
+            Harness.Field<TextBox>(form, "txt_destinationpath").Text = p_strDest ?? p_strDir;
             Harness.Call(form, "button_Next_Click_1", null, EventArgs.Empty);
             Harness.WaitFor(() => !form.f_objBagW.IsBusy);
             Harness.Pump(300);

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using RalvoVik.Classes;
@@ -141,9 +142,19 @@ namespace RalvoVik.Tests
                 Assert.Equal(new[] { strDeep, strTop }.OrderBy(p => p), ListedPaths(form).OrderBy(p => p));
                 Assert.Equal("Added file(s) are in use so not able to process.", m_lstAlerts.Single());
 
-                form.m_objMainFormPresenter.AddFolder(strDir);
+                // File > Add Folder... on the same folder warns of the skipped duplicates, as the button does, and only then.
+                OnNextDialog(form, dlg =>
+                {
+                    ((FolderBrowserDialog)dlg.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dlg)).SelectedPath = strDir;
+                    dlg.DialogResult = DialogResult.OK;
+                });
+                Harness.Field<ToolStripMenuItem>(form, "ToolStripMenuItem_AddFolder").PerformClick();
+                Assert.Null(m_objDialogError);
                 Assert.Equal(3, form.dataGridView_Display.RowCount);
-                Assert.True(form.m_objMainFormPresenter.fileAlredyAdded);
+                Assert.Equal("Few added files are already exist in the list. Duplicate files will be skipped.", m_lstAlerts.Last());
+                ChooseFiles(form, "button_AddFile_Click", WriteMailbox(Path.Combine(strDir, "new.pst")));
+                Assert.Equal(4, form.dataGridView_Display.RowCount);
+                Assert.Equal(2, m_lstAlerts.Count);
             }
             finally
             {

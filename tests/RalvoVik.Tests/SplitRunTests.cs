@@ -247,6 +247,8 @@ namespace RalvoVik.Tests
                     if (e.RowIndex == 0 && e.ColumnIndex == 1 && "1" == "" + form.dataGridView_ExportDisplyReport[1, 0].Value && !form.IsStopCliked)
                         Harness.Call(form, "btnstop_Click", btnStop, EventArgs.Empty);
                 };
+                Get<RadioButton>(form, "rdoMergeSelectedFolders").Checked = true;
+                form.tveFolderList.Nodes[0].Nodes[0].Nodes[1].Checked = false; // Sent Items of A.pst
                 Run(form);
 
                 Assert.Contains("Are you sure that you want to stop the process ?", m_lstMessages);
@@ -263,12 +265,15 @@ namespace RalvoVik.Tests
                 Assert.Equal(0, form.dataGridView_Display.Rows.Count);
                 Assert.Equal("Stop", btnStop.Text);
 
-                // Again from the start: the size shown on the options is the size Validate reads.
-                form.m_objMainFormPresenter.AddFile(strB);
+                // Again from the start, with the options as at the first start: the size shown is the size Validate reads,
+                // and a folder unchecked under "Split selected folders" leaves the others to split.
+                form.m_objMainFormPresenter.AddFile(strA);
                 Get<TextBox>(form, "txt_destinationpath").Text = strDest;
                 Harness.Call(form, "button_Next_Click_1", null, EventArgs.Empty);
                 Harness.WaitFor(() => !form.f_objBagW.IsBusy && form.tveFolderList.Nodes.Count > 0);
                 Harness.Pump(300);
+                Get<RadioButton>(form, "rdoMergeSelectedFolders").Checked = true;
+                form.tveFolderList.Nodes[0].Nodes[0].Nodes[1].Checked = false;
                 int iMessages = m_lstMessages.Count;
                 Harness.Call(form, "btnselectNext_Click", null, EventArgs.Empty);
                 Assert.Equal(iMessages, m_lstMessages.Count);

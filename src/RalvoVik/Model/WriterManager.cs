@@ -91,8 +91,8 @@ namespace RalvoVik.Model
                 string strFolder = Path.Combine(strBase, MessageClass.strAppName);
                 for (int i = 1; Directory.Exists(strFolder); i++)
                     strFolder = Path.Combine(strBase, MessageClass.strAppName + "(" + i + ")");
-                Directory.CreateDirectory(strFolder);
                 MessageClass.PathForWriter = strFolder;
+                Directory.CreateDirectory(strFolder);
             }
             catch (Exception ex)
             {

@@ -623,6 +623,8 @@ namespace RalvoVik
                     progressBarMeregJoin.Value = 0;
                     progressBarMeregJoin.Refresh();
                     rdb_size.Checked = true;
+                    rdoMergeAllFolders.Checked = true;
+                    m_flagSelectedFolder = false;
                     m_bProcessFlagStart = false;
 
                     UserInput.IsSplitStart = false;
