@@ -543,8 +543,10 @@ namespace RalvoVik
                                 }
                                 m_strmwrFile.Flush();
                             }
-                            catch (System.Exception)
-                            { }
+                            catch (System.Exception ex)
+                            {
+                                m_objLogFile.Error(CLASS_NAME + " ->Duplicate.csv", ex);
+                            }
                         }
                         Application.DoEvents();
                         Application.DoEvents();
@@ -601,7 +603,7 @@ namespace RalvoVik
 
                                 if (MessageClass.MaxPSTSize > ((long)DomainUpDown_Size.Value * 1024 * 1024))
                                 {
-                                    MessageClass.MaxPSTSize = ((int)DomainUpDown_Size.Value * 1024 * 1024);
+                                    MessageClass.MaxPSTSize = ((long)DomainUpDown_Size.Value * 1024 * 1024);
                                 }
                             }
                             else

@@ -360,6 +360,7 @@ namespace RalvoVik
             {
                 m_strnwPSTUsername = Name.m_strUsername;
             }
+            Name.Dispose();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -424,6 +425,7 @@ namespace RalvoVik
                     if (combOutlookProfile.Text == "")
                     {
                         SysUtil.ShowAlert(MessageClass.strAppName, "Please select outlook profile.");
+                        return;
                     }
                     else
                     {

@@ -489,6 +489,7 @@ namespace RalvoVik.Model
             catch (Exception ex)
             {
                 m_objLogFile.Error(CLASS_NAME + "->SplitBySize()", ex);
+                IsAdded = false;
             }
             return IsAdded;
         }
@@ -583,18 +584,15 @@ namespace RalvoVik.Model
                                 ToDateRange = startDate;
                         }
 
-                        if (p_objItem.IPMClass.Equals("IPM.Note") || p_objItem.IPMClass.Equals("IPM.Appointment") || p_objItem.IPMClass.Equals("IPM.Schedule.Meeting.Request"))
+                        bool IsDateContain = IsDateCovered(p_objItemDateTime.Date, UserInput.FromDateRange, UserInput.ToDateRange);
+                        if (IsDateContain)
                         {
-                            bool IsDateContain = IsDateCovered(p_objItemDateTime.Date, UserInput.FromDateRange, UserInput.ToDateRange);
-                            if (IsDateContain)
-                            {
-                                TORTEZA.Writer.CreateParams objParam1 = new CreateParams();
-                                objParam1.objGenericMsgItem = p_objItem;
-                                IsAdded = UserInput.IWriterObj.AddItem(p_objFolder, objParam1);
-                            }
-                            else {
-                                IsAdded = true;
-                            }
+                            TORTEZA.Writer.CreateParams objParam1 = new CreateParams();
+                            objParam1.objGenericMsgItem = p_objItem;
+                            IsAdded = UserInput.IWriterObj.AddItem(p_objFolder, objParam1);
+                        }
+                        else {
+                            IsAdded = true;
                         }
                     }
                     else if (!UserInput.IsCreateOnePST)
@@ -636,10 +634,6 @@ namespace RalvoVik.Model
 
                                 IsAdded = UserInput.IWriterObj.AddItem(p_objFolder, objParam1);
                             }
-                            else
-                            {
-                                IsAdded = true;
-                            }
                         }
                     }
                 }
@@ -648,6 +642,7 @@ namespace RalvoVik.Model
             catch (Exception ex)
             {
                 m_objLogFile.Error(CLASS_NAME + "->SplitByDate()", ex);
+                IsAdded = false;
             }
             return IsAdded;
         }
@@ -739,6 +734,7 @@ namespace RalvoVik.Model
             catch (Exception ex)
             {
                 m_objLogFile.Error(CLASS_NAME + "->SplitByFolder()", ex);
+                IsAdded = false;
             }
             return IsAdded;
         }
@@ -778,6 +774,7 @@ namespace RalvoVik.Model
             catch (Exception ex)
             {
                 m_objLogFile.Error(CLASS_NAME + "->SplitByYear()", ex);
+                IsAdded = false;
             }
             return IsAdded;
         }
@@ -868,6 +865,7 @@ namespace RalvoVik.Model
             catch (Exception ex)
             {
                 m_objLogFile.Error(CLASS_NAME + "->SplitByEmailID()", ex);
+                IsAdded = false;
             }
             return IsAdded;
         }
@@ -902,6 +900,7 @@ namespace RalvoVik.Model
             catch (Exception ex)
             {
                 m_objLogFile.Error(CLASS_NAME + "->SplitByCategory()", ex);
+                IsAdded = false;
             }
             return IsAdded;
         }
@@ -935,7 +934,7 @@ namespace RalvoVik.Model
                 object[] mParams = new object[1];
                 string asWriterPath = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "PAW.dll");
 
-                storefile = Path.Combine(MessageClass.PathForWriter, pstpath);
+                storefile = Path.Combine(MessageClass.PathForWriter, string.Join("_", pstpath.Split(Path.GetInvalidFileNameChars())));
                 if (storefile.Length > 250)
                 {
                     storefile = storefile.Substring(0, 240) + ".pst";
@@ -951,6 +950,7 @@ namespace RalvoVik.Model
             catch (Exception ex)
             {
                 m_objLogFile.Error(CLASS_NAME + "->CreateWriterObject()", ex);
+                UserInput.IWriterObj = null;
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -63,12 +63,14 @@ namespace RalvoVik.Tests
         {
             string strCurrent = Environment.CurrentDirectory;
             string strElsewhere = Harness.NewFolder();
-            MainForm form = DuplicateTests.ToFilterTab(Harness.NewFolder(), "/proc/" + Guid.NewGuid().ToString("N")); // typed: no folder can be made there
+            string strDest = "/proc/" + Guid.NewGuid().ToString("N"); // typed: no folder can be made there
+            MainForm form = DuplicateTests.ToFilterTab(Harness.NewFolder(), strDest);
             try
             {
                 Environment.CurrentDirectory = strElsewhere;
                 DuplicateTests.RunSplit(form);
                 Assert.Empty(Directory.EnumerateFileSystemEntries(strElsewhere));
+                Assert.Contains(strDest, SysUtil.LastMessage); // the failure is told, not "completed successfully"
             }
             finally
             {

@@ -168,6 +168,7 @@ namespace RalvoVik.Tests
             string strDrive = Harness.NewFolder();
             string strFound = WriteMailbox(Path.Combine(strDrive, "x", "found.pst"));
             WriteMailbox(Path.Combine(strDrive, "left.pst"));
+            string strHidden = WriteMailbox(Path.Combine(strDrive, ".h", "hidden.pst")); // a hidden subfolder is searched too
             File.WriteAllText(Path.Combine(strDrive, "x", "found.txt"), "");
             MainForm form = Harness.NewMainForm();
             try
@@ -183,7 +184,8 @@ namespace RalvoVik.Tests
                     Harness.WaitFor(() => Harness.Field<Button>(search, "Searchbtn").Enabled, 30);
                     Assert.False(search.searchfilepicimg.Visible);
                     DataGridView grid = Harness.Field<DataGridView>(search, "dgvSearchFiles");
-                    Assert.Equal(2, grid.RowCount);
+                    Assert.Equal(3, grid.RowCount);
+                    Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => (string)r.Cells[2].Value == strHidden);
                     DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[2].Value == strFound);
                     Assert.Equal("found.pst", row.Cells[1].Value);
                     Assert.Equal("0", row.Cells[3].Value);

@@ -118,8 +118,9 @@ namespace RalvoVik.Tests
             Harness.Field<RadioButton>(date, "radioButton_daterange").Checked = true;
             AddRange(form, date, "2019-01-01", "2019-12-31");
             AddRange(form, date, "2020-06-01", "2020-12-31");
+            AddRange(form, date, "2020-02-01", "2020-02-28"); // the contact's creation date: every item type is split by date
             Harness.Field<CheckBox>(date, "chk_GseperatePST").Checked = false;
-            Assert.Equal("Box_DateRange.pst=m2019,m2020,s2020", Files(form));
+            Assert.Equal("Box_DateRange.pst=c2020,m2019,m2020,s2020", Files(form));
             form.Dispose();
         }
 

@@ -149,6 +149,8 @@ namespace RalvoVik.Model
             catch (Exception ex)
             {
                 m_objLogFile.Error(CLASS_NAME + "->GetWriterObj()", ex);
+                // No writer: its items fail (failed report) instead of going to the previous writer.
+                m_IWriterObj = UserInput.IWriterObj = new ItemWriter(this, null);
             }
         }
 
@@ -723,7 +725,7 @@ namespace RalvoVik.Model
                     m_objOwner.DuplicateFound(p_objFolder, p_objParams.objGenericMsgItem);
                     return true;
                 }
-                bool bAdded = m_objWriter.AddItem(p_objFolder, p_objParams);
+                bool bAdded = m_objWriter != null && m_objWriter.AddItem(p_objFolder, p_objParams);
                 if (!bAdded)
                     m_objOwner.ItemFailed(p_objFolder);
                 else if (strKey != null)

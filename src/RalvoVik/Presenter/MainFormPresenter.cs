@@ -271,7 +271,7 @@ namespace RalvoVik.Presenter
                             {
                                 try
                                 {
-                                    if (row.Cells[3].Value.ToString() == line)
+                                    if (row.Cells[1].Value.ToString() == line)
                                     {
                                         count++;
                                     }
@@ -283,12 +283,12 @@ namespace RalvoVik.Presenter
                             }
                             if (count == 0)
                             {
-                                this.m_objMainFormView.dataGridView_Display.Rows.Add(Properties.Resources.Outlook_16, fileName, (fileSize / 1024).ToString() + " KB", line);
+                                this.m_objMainFormView.dataGridView_Display.Rows.Add(Properties.Resources.Outlook_16, line, fileSize / 1024);
                             }
                         }
                         else
                         {
-                            this.m_objMainFormView.dataGridView_Display.Rows.Add(Properties.Resources.Outlook_16, fileName, (fileSize / 1024).ToString() + " KB", line);
+                            this.m_objMainFormView.dataGridView_Display.Rows.Add(Properties.Resources.Outlook_16, line, fileSize / 1024);
                         }
                     }
                     line = read.ReadLine();
@@ -323,9 +323,9 @@ namespace RalvoVik.Presenter
             {
                 m_objBatchOSTManager.Export(p_ExportType, p_NamingConvntn, p_DestPath, m_CIndex);
             }
-            catch (Exception)
+            catch (Exception exp)
             {
-
+                m_objLogFile.Error(CLASS_NAME + " ->StartExport", exp);
             }
 
         }
@@ -348,9 +348,9 @@ namespace RalvoVik.Presenter
             {
                 m_objBatchOSTManager.CheckOutlook();
             }
-            catch (Exception)
+            catch (Exception exp)
             {
-
+                m_objLogFile.Error(CLASS_NAME + " ->CheckOutlookDetails", exp);
             }
         }
         #endregion

@@ -223,6 +223,7 @@ namespace RalvoVik
             }
             catch (Exception ex)
             {
+                m_objLogFile.Error(CLASS_NAME + " ->LaunchApplication", ex);
             }
         }
 
@@ -384,6 +385,7 @@ namespace RalvoVik
                 }
                 catch (Exception ex)
                 {
+                    m_objLogFile.Error(CLASS_NAME + " ->" + methodName, ex);
                 }
             }
             catch (Exception ex)
@@ -527,6 +529,7 @@ namespace RalvoVik
             }
             catch (Exception ex)
             {
+                m_objLogFile.Error(CLASS_NAME + " ->MainForm_Load", ex);
             }
         }
         #endregion

@@ -217,6 +217,7 @@ namespace RalvoVik
                 SearchFilesForm SearchObj = new SearchFilesForm();
                 SearchObj.EventAddDataTableLstOfFiles += new SearchFilesForm.AddDataTableLstOfFiles(SearchFilesForm_EventAddDataTableLstOfFiles);
                 SearchObj.ShowDialog();
+                SearchObj.Dispose();
             }
             catch (Exception ex)
             {

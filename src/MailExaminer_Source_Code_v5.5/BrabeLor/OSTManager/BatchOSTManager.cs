@@ -229,7 +229,7 @@ namespace RalvoVik.Model
                     if (My_dictionary.ContainsKey(dr.Cells[1].Value.ToString()))
                     {
                         My_dictionary[dr.Cells[1].Value.ToString()] = My_dictionary[dr.Cells[1].Value.ToString()] + 1;
-                        My_generate_path[dr.Cells[1].Value.ToString()] = My_generate_path[dr.Cells[3].Value.ToString()] + 1.ToString();
+                        My_generate_path[dr.Cells[1].Value.ToString()] = dr.Cells[3].Value.ToString() + 1.ToString();
                     }
                     else
                     {
@@ -264,6 +264,7 @@ namespace RalvoVik.Model
                         m_objReaderManager.GetReader(m_SrcPath, m_DestPath);                        
                     }
 
+                    m_objReaderManager.eveScanComplete -= new ReaderManager.ScanComplete(m_objReaderManager_eveScanComplete);
                     m_objReaderManager.eveScanComplete += new ReaderManager.ScanComplete(m_objReaderManager_eveScanComplete);
                 }
 
@@ -416,8 +417,7 @@ namespace RalvoVik.Model
                         }
                         catch (Exception e)
                         {
-
-
+                            m_objLogFile.Error(CLASS_NAME + " ->GetFolderItems", e);
                         }
                     }
                     else
@@ -619,9 +619,6 @@ namespace RalvoVik.Model
 
         private void m_objReaderManager_eveMailBoxFound(object p_obj)
         {
-            mailboxCnt = mailboxCnt + 1;
-
-
             string FUNCTION_NAME = "m_objReaderManager_eveMailBoxFound";
             try
             {
@@ -636,6 +633,7 @@ namespace RalvoVik.Model
                 }
                 else
                 {
+                    mailboxCnt = mailboxCnt + 1;
                     try
                     {
                         Mailbox mailbox1 = (Mailbox)p_obj;
@@ -1091,7 +1089,7 @@ namespace RalvoVik.Model
 
         public void updateViewSubnode(string subnode)
         {
-            m_objMainForm.tveFolderList.Nodes.Add(m_mainRootNode.Nodes.Add(subnode));
+            m_mainRootNode.Nodes.Add(subnode);
         }
 
 
@@ -1977,9 +1975,9 @@ namespace RalvoVik.Model
                 }
 
             }
-            catch (Exception )
+            catch (Exception ex)
             {
-
+                m_objLogFile.Error(CLASS_NAME + " ->" + FUNCTION_NAME, ex);
             }
             finally
             {
@@ -2200,9 +2198,10 @@ namespace RalvoVik.Model
                     m_objWriterManager.CreateReport();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                m_objLogFile.Error(CLASS_NAME + " ->" + funcstart, ex);
+                throw;
             }
             finally
             {

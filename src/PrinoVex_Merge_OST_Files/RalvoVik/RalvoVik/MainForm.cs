@@ -481,7 +481,12 @@ namespace RalvoVik
                 }
                 catch (Exception)
                 { }
-                processCompleted = true;
+                processCompleted = e.Error == null;
+                if (e.Error != null)
+                {
+                    m_objLogFile.Error(CLASS_NAME + " ->F_objBGWork_RunWorkerCompleted", e.Error);
+                    SysUtil.ShowAlert(MessageClass.strAppName, e.Error.Message, Choice.OK, IconType.ErrorMessage);
+                }
                 if (processCompleted == true)
                 {
                     if (radioButtonMerge.Checked == true)
@@ -773,12 +778,13 @@ namespace RalvoVik
                 
                 foreach (DataGridViewRow row in sysDataGridView1.SelectedRows)
                 {
-                    sysDataGridView1.Rows.RemoveAt(row.Index);
                     UserInput.FromDateRange.RemoveAt(row.Index);
+                    UserInput.ToDateRange.RemoveAt(row.Index);
+                    sysDataGridView1.Rows.RemoveAt(row.Index);
                     DateTime startTime = (DateTime)row.Cells[0].Value;
                     DateTime endTime = (DateTime)row.Cells[1].Value;
 
-                    foreach (DataRow dbrow in dataTable.Rows)
+                    foreach (DataRow dbrow in dataTable.Select())
                     {
                         if ((dbrow["startdate"].Equals(startTime) && dbrow["enddate"].Equals(endTime)))
                         {

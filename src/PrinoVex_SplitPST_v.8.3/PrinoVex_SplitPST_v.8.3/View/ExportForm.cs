@@ -68,6 +68,7 @@ namespace RalvoVik.View
                 objFBR.ShowDialog();
                 if (!string.IsNullOrEmpty(objFBR.SelectedPath))
                     textBox_DestinationPath.Text = objFBR.SelectedPath;
+                objFBR.Dispose();
             }
             catch (Exception ex)
             {

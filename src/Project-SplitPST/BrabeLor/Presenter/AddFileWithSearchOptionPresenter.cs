@@ -91,7 +91,8 @@ namespace RalvoVik.Presenter
 
                 this.searchFilesForm.Addfilebtn.Enabled = false;
             }
-            searchFilesForm.Addfilebtn.Enabled = true;
+            else
+                searchFilesForm.Addfilebtn.Enabled = true;
             searchFilesForm.Stopbtn.Enabled = false;
         }
 
@@ -187,13 +188,13 @@ namespace RalvoVik.Presenter
             try
             {
                 System.IO.FileAttributes attr = System.IO.File.GetAttributes(strCurrentFolder);
-                if (attr != System.IO.FileAttributes.System)
+                if ((attr & System.IO.FileAttributes.System) != System.IO.FileAttributes.System)
                 {
                     array_FilesInFolders = System.IO.Directory.GetFiles(strCurrentFolder);
                 }
 
                 attr = System.IO.File.GetAttributes(strCurrentFolder);
-                if (attr != System.IO.FileAttributes.System)
+                if ((attr & System.IO.FileAttributes.System) != System.IO.FileAttributes.System)
                 {
                     array_SubFolders = System.IO.Directory.GetDirectories(strCurrentFolder);
                 }
@@ -205,7 +206,7 @@ namespace RalvoVik.Presenter
                         break;
                     }
                     attr = System.IO.File.GetAttributes(file);
-                    if (attr != System.IO.FileAttributes.System)
+                    if ((attr & System.IO.FileAttributes.System) != System.IO.FileAttributes.System)
                     {
                         if (ToolName == "PrinoVex OST Splitter")
                         {
@@ -244,8 +245,7 @@ namespace RalvoVik.Presenter
                             }
                             attr = System.IO.File.GetAttributes(folder);
                             //detect whether its a directory or file
-                            if ((attr) == (System.IO.FileAttributes.ReadOnly | System.IO.FileAttributes.Directory) ||
-                            (attr) == ((System.IO.FileAttributes.Directory)))
+                            if ((attr & (System.IO.FileAttributes.Directory | System.IO.FileAttributes.ReparsePoint)) == System.IO.FileAttributes.Directory)
                             {
                                 if (RalvoVik.Classes.UserInput.IsStop)
                                 {

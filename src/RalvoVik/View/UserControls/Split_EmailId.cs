@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using log4net;
 using RalvoVik.Classes;
@@ -52,7 +53,7 @@ namespace RalvoVik.View.UserControls
                 {
                     dataGridView_EmailIds.Rows.Add(UserInput.SelectedEmailIds.Contains(objEmail), objEmail);
                 }
-                chk_SelectAll.Checked = dataGridView_EmailIds.Rows.Count > 0 && UserInput.SelectedEmailIds.Count >= dataGridView_EmailIds.Rows.Count;
+                chk_SelectAll.Checked = dataGridView_EmailIds.Rows.Count > 0 && UserInput.EmailIds.ToArray().All(UserInput.SelectedEmailIds.Contains);
             }
             catch (Exception ex)
             {

@@ -107,6 +107,7 @@ namespace RalvoVik.Model
             string p_ReaderClassName = "";
 
             m_SrcPath = p_SrcPath;
+            m_IsRdrObj = false;
             try
             {
                 GetClassNameFromReaderXMLFile(out p_MethodName, out p_ReaderClassName);
@@ -138,7 +139,7 @@ namespace RalvoVik.Model
 
                     try
                     {
-                        ReaderList.Add(p_SrcPath, m_objReader);
+                        ReaderList[p_SrcPath] = m_objReader;
                         if (!RalvoVik.Classes.UserInput.Reader_List.ContainsKey(p_SrcPath))
                         {
                             RalvoVik.Classes.UserInput.Reader_List = ReaderList;
@@ -437,6 +438,7 @@ namespace RalvoVik.Model
 
         private void p_objReader_eventJournalFound(JournalItem p_objJournal)
         {
+            string strMethodName = "p_objReader_eventJournalFound";
             try
             {
                 if (eveJrnlFound != null)
@@ -446,11 +448,13 @@ namespace RalvoVik.Model
             }
             catch (Exception ex)
             {
+                m_objLogFile.Error(CLASS_NAME + " ->" + strMethodName, ex);
             }
         }
 
         private void p_objReader_eventDistListFound(DistListItem p_objDistList)
         {
+            string strMethodName = "p_objReader_eventDistListFound";
             try
             {
                 if (eveDistListFound != null)
@@ -460,11 +464,13 @@ namespace RalvoVik.Model
             }
             catch (Exception ex)
             {
+                m_objLogFile.Error(CLASS_NAME + " ->" + strMethodName, ex);
             }
         }
 
         private void p_objReader_eventContactFound(ContactItem p_objContact)
         {
+            string strMethodName = "p_objReader_eventContactFound";
             try
             {
                 if (eveContFound != null)
@@ -474,11 +480,13 @@ namespace RalvoVik.Model
             }
             catch (Exception ex)
             {
+                m_objLogFile.Error(CLASS_NAME + " ->" + strMethodName, ex);
             }
         }
 
         private void p_objReader_eventCalendarFound(AppointmentItem p_objAppointment)
         {
+            string strMethodName = "p_objReader_eventCalendarFound";
             try
             {
                 if (eveCalFound != null)
@@ -489,6 +497,7 @@ namespace RalvoVik.Model
             }
             catch (Exception ex)
             {
+                m_objLogFile.Error(CLASS_NAME + " ->" + strMethodName, ex);
             }
         }
 

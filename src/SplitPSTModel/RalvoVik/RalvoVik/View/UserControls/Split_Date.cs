@@ -40,6 +40,7 @@ namespace RalvoVik.View.UserControls
         {
             DateRange dateRange = new DateRange();
             dateRange.ShowDialog();
+            dateRange.Dispose();
         }
         private void btnRemoveDateRange_Click(object sender, EventArgs e)
         {
@@ -66,8 +67,10 @@ namespace RalvoVik.View.UserControls
                     }
                 }                
             }
-            catch (Exception)
-            { }
+            catch (Exception ex)
+            {
+                log4net.LogManager.GetLogger("MainForm").Error("Split_Date ->btnRemoveDateRange_Click", ex);
+            }
         }
         private void dateTimePicker_date_ValueChanged(object sender, EventArgs e)
         {

@@ -310,6 +310,7 @@ namespace RalvoVik.View
 			MessageClass.Calender_Attachment = false;
 			MessageClass.Calender_Categories = false;
 			MessageClass.Calender_To = false;
+			MessageClass.Calender_CC = false;
 			MessageClass.Calender_SenderName = false;
 			MessageClass.Calender_Bcc = false;
 			MessageClass.Calender_Location = false;
