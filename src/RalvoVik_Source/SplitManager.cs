@@ -632,7 +632,7 @@ namespace RalvoVik.Model
                                 TORTEZA.Writer.CreateParams objParam1 = new CreateParams();
                                 objParam1.objGenericMsgItem = p_objItem;
 
-                                IsAdded = UserInput.IWriterObj.AddItem(p_objFolder, objParam1);
+                                IsAdded &= UserInput.IWriterObj.AddItem(p_objFolder, objParam1);
                             }
                         }
                     }
