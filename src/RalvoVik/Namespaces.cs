@@ -1,4 +1,4 @@
-// Namespaces that the code names only in `using` lines (SplitManager.cs, PrinoVex_Merge_OST_Files MainForm.cs);
+// Namespaces that the code names only in `using` lines (SplitManager.cs, MainForm.Filter.cs);
 // nothing in them is used.
 namespace RalvoVik.ViewModel
 {
