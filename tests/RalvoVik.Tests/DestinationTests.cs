@@ -9,7 +9,7 @@ using Xunit;
 
 namespace RalvoVik.Tests
 {
-    /// <summary>Where the split goes: beside an existing PST, or into an Outlook profile (issue 9).</summary>
+    /// <summary>Where the split goes: beside an existing PST, or into an Outlook profile.</summary>
     public class DestinationTests : IDisposable
     {
         private const string OFFICE = @"Software\Microsoft\Office";

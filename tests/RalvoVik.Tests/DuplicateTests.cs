@@ -10,7 +10,7 @@ using Xunit;
 
 namespace RalvoVik.Tests
 {
-    /// <summary>Skip duplicate items while splitting, by the criteria set in RemoveDuplicateOptionForm (issue 7).</summary>
+    /// <summary>Skip duplicate items while splitting, by the criteria set in RemoveDuplicateOptionForm.</summary>
     public class DuplicateTests : IDisposable
     {
         // Mails: A(S1,b1) B(S1,b2) C(S1,b1) D(S2,b1); contacts: Ann twice, Bob once.

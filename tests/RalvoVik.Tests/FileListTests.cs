@@ -12,7 +12,7 @@ using Xunit;
 
 namespace RalvoVik.Tests
 {
-    /// <summary>The list of files on tpAdd (issue 3): add files, a folder, search drives, remove, the destination.</summary>
+    /// <summary>The list of files on tpAdd: add files, a folder, search drives, remove, the destination.</summary>
     public class FileListTests : IDisposable
     {
         private readonly List<string> m_lstAlerts = new List<string>();

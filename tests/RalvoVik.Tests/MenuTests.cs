@@ -11,7 +11,7 @@ using Xunit;
 
 namespace RalvoVik.Tests
 {
-    /// <summary>The menus of the main window and the first run's prerequisite check (issue 3).</summary>
+    /// <summary>The menus of the main window and the first run's prerequisite check.</summary>
     public class MenuTests : IDisposable
     {
         private readonly List<string> m_lstAlerts = new List<string>();

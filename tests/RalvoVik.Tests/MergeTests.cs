@@ -11,7 +11,7 @@ using Xunit;
 
 namespace RalvoVik.Tests
 {
-    /// <summary>Job 13: btn_MergePST merges or joins the listed files into one (names, duplicates, split by size, checks).</summary>
+    /// <summary>btn_MergePST merges or joins the listed files into one (names, duplicates, split by size, checks).</summary>
     public class MergeTests
     {
         private static string Mail(string p_strSubject, string p_strBody = "b", string p_strFrom = "ann@example.com")

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace RalvoVik.Tests
 {
-    /// <summary>Job 4: Next scans the listed files into the folder tree (ScanFile dialog, Stop, damaged files, Back).</summary>
+    /// <summary>Next scans the listed files into the folder tree (ScanFile dialog, Stop, damaged files, Back).</summary>
     public class ScanTests
     {
         private const string SAMPLE = "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<Mailbox>\n" +

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace RalvoVik.Tests
 {
-    /// <summary>Split by date, folder, year and e-mail address (jobs 6-9), run through the form as the user does.</summary>
+    /// <summary>Split by date, folder, year and e-mail address, run through the form as the user does.</summary>
     public class SplitKindsTests
     {
         private const string Done = "Split process has been completed successfully.";
