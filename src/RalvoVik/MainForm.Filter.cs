@@ -201,7 +201,7 @@ namespace RalvoVik
                 {
                     f_objBagW.CancelAsync();
                 }
-                this.BeginInvoke((Action)(q));
+                this.BeginInvoke((Action)CloseScanDialog);
                 if (MessageClass.FetchclickAndScan == true)
                 {
                     objEmailID.AddEmailToGrid();

@@ -789,7 +789,7 @@ namespace RalvoVik
             m_folderprocess = true;
             
             this.m_objMainFormPresenter = new MainFormPresenter(this, m_IsDemoVersion);           
-            this.BeginInvoke(new Action(p));
+            this.BeginInvoke(new Action(ShowScanDialog));
             m_objMainFormPresenter.m_objBatchOSTManager.MergeJoin();
         }
 

@@ -13,7 +13,7 @@ namespace RalvoVik
         /// Shows the ScanFile dialog while the scan worker runs (posted from f_objBagW_DoWork).
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void p()
+        private void ShowScanDialog()
         {
             if (sobj.IsDisposed)
             {
@@ -29,7 +29,7 @@ namespace RalvoVik
         /// Closes the ScanFile dialog when the scan ends (posted from F_objBagW_RunWorkerCompleted).
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void q()
+        private void CloseScanDialog()
         {
             if (sobj.Visible)
             {
