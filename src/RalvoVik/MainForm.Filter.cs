@@ -492,7 +492,7 @@ namespace RalvoVik
                     if (radioButtonMerge.Checked == true)
                     {
                         
-                        this.m_objMainFormPresenter.m_objBatchOSTManager.UpdateRow1();
+                        this.m_objMainFormPresenter.m_objBatchOSTManager.UpdateRowStatus();
                         BatchOSTManager.m_objMainForm.dataGridView_ExportDisplyReport.Refresh();
                         SysUtil.ShowAlert(MessageClass.strAppName, "Split process has been completed successfully.", Choice.OK, IconType.Warning);
                     }

@@ -71,7 +71,7 @@ namespace RalvoVik.Model
         public delegate void m_DeleUpdatePer();
         public delegate void m_DeleUpdatePer1();
         public delegate void m_DelUpdtRow();
-        public delegate void m_DelUpdtRow1();
+        public delegate void m_DelUpdtRowStatus();
         public delegate void DisplayCalCount(int iCalCount);
         public delegate void MergePSTTreeView(string p_strNodeText, TreeNode p_objRootNode, ArrayList subFolderList, long l_lngTotalItems);
         public delegate void UpdateMergedPSTInfo();
@@ -92,7 +92,7 @@ namespace RalvoVik.Model
         public event m_DeleUpdatePer m_eveUpdatePer;//  Event definition.
         public event m_DeleUpdatePer1 m_eveUpdatePer1;
         public event m_DelUpdtRow m_eveUpdateRow;
-        public event m_DelUpdtRow1 m_eveUpdateRow1;
+        public event m_DelUpdtRowStatus m_eveUpdateRowStatus;
         #endregion
 
         #region External Events..................
@@ -198,7 +198,6 @@ namespace RalvoVik.Model
             string FUNCTION_NAME = "Export";
 
             m_CountFile = 0;
-            int j = 0;
             m_ISResult = false;
             m_ScanComplete = false;
             m_ProcessStopped = false;
@@ -213,9 +212,9 @@ namespace RalvoVik.Model
             }
 
             #region Export
-            int y = m_objMainForm.dataGridView_Display.Rows.Count;
+            int rowCount = m_objMainForm.dataGridView_Display.Rows.Count;
 
-            String[] FileArray = new String[y];
+            String[] FileArray = new String[rowCount];
 
             List<string> My_fileList = new List<string>();
 
@@ -229,7 +228,7 @@ namespace RalvoVik.Model
                     if (My_dictionary.ContainsKey(dr.Cells[1].Value.ToString()))
                     {
                         My_dictionary[dr.Cells[1].Value.ToString()] = My_dictionary[dr.Cells[1].Value.ToString()] + 1;
-                        My_generate_path[dr.Cells[1].Value.ToString()] = dr.Cells[3].Value.ToString() + 1.ToString();
+                        My_generate_path[dr.Cells[1].Value.ToString()] = dr.Cells[3].Value.ToString() + "1";
                     }
                     else
                     {
@@ -238,7 +237,6 @@ namespace RalvoVik.Model
 
                     is64bitOs = false;
                     m_CountFile++;
-                    j = 0;
                     m_RowCount++;
                     m_FileCount = m_CountFile - 1;
                     m_DestPath = p_DestPath;                  
@@ -249,7 +247,7 @@ namespace RalvoVik.Model
                     string fileName = m_FileName;                  
                     m_GridViewFileCnt++;
                    
-                    int dr1 = My_dictionary[dr.Cells[1].Value.ToString()];
+                    int nameRepeatCount = My_dictionary[dr.Cells[1].Value.ToString()];
 
                     Thread.Sleep(1000);
 
@@ -325,7 +323,7 @@ namespace RalvoVik.Model
 
         public void GetFolderItems()
         {
-            Folder F = null;
+            Folder parentFolder = null;
 
             try
             {
@@ -399,10 +397,10 @@ namespace RalvoVik.Model
                             subpath = subpath.TrimStart(new[] { '\\' });
                             if (m_FolderInfo.ContainsKey(folderInfo.m_parentFolderID))
                             {
-                                m_FolderInfo.TryGetValue(folderInfo.m_parentFolderID, out F);
-                                if (F != null)
+                                m_FolderInfo.TryGetValue(folderInfo.m_parentFolderID, out parentFolder);
+                                if (parentFolder != null)
                                 {
-                                    addNodesToTreeView(folderInfo.m_strFolderName, TypeIndex, subpath + "\\" + F.m_folderPath.TrimEnd('\\'), subpath + "\\" + folderInfo.m_folderPath.TrimEnd('\\'), folderInfo.FolderItemCount);
+                                    addNodesToTreeView(folderInfo.m_strFolderName, TypeIndex, subpath + "\\" + parentFolder.m_folderPath.TrimEnd('\\'), subpath + "\\" + folderInfo.m_folderPath.TrimEnd('\\'), folderInfo.FolderItemCount);
                                 }
                             }
                             else
@@ -449,7 +447,7 @@ namespace RalvoVik.Model
                 m_objLogFile.Error(CLASS_NAME + " ->" + FUNCTION_NAME, e);
             }
         }
-        public void UpdateRow1()
+        public void UpdateRowStatus()
         {
             string FUNCTION_NAME = "UpdateRow";
 
@@ -583,7 +581,7 @@ namespace RalvoVik.Model
             {
                 if (RalvoVik.Classes.UserInput.IsSplitStart)
                 {
-                    if (!((GenericMessageItem)p_objNote).IsDeleted)
+                    if (!p_objNote.IsDeleted)
                     {
                         NoteItem noteItem = p_objNote;
                         string itemFolderPath = noteItem.FolderPath.Trim(new[] { '\\' });
@@ -636,11 +634,10 @@ namespace RalvoVik.Model
                     mailboxCnt = mailboxCnt + 1;
                     try
                     {
-                        Mailbox mailbox1 = (Mailbox)p_obj;
                         TagProperties tagPropertiesMailBox = new TagProperties();
-                        tagPropertiesMailBox.ParentID = mailbox1.m_objMailboxID.m_strMailboxID;
-                        tagPropertiesMailBox.Path = mailbox1.m_strMailboxName;
-                        tagPropertiesMailBox.Name = mailbox1.m_objMailboxID.m_strMailboxID;
+                        tagPropertiesMailBox.ParentID = mailbox.m_objMailboxID.m_strMailboxID;
+                        tagPropertiesMailBox.Path = mailbox.m_strMailboxName;
+                        tagPropertiesMailBox.Name = mailbox.m_objMailboxID.m_strMailboxID;
                         TreeNode m_ROOTNode = null;
                         if (m_objMainForm.tveFolderList.Nodes.Count == 0)
                         {
@@ -651,9 +648,9 @@ namespace RalvoVik.Model
                         }
                         TreeNode parentNode = m_objMainForm.tveFolderList.Nodes[0];
 
-                        m_ROOTNode = new TreeNode(mailbox1.m_strMailboxName);
-                        RalvoVik.Classes.UserInput.m_MailBoxName = mailbox1.m_strMailboxName;
-                        m_ROOTNode.Name = mailbox1.m_objMailboxID.m_strMailboxID;
+                        m_ROOTNode = new TreeNode(mailbox.m_strMailboxName);
+                        RalvoVik.Classes.UserInput.m_MailBoxName = mailbox.m_strMailboxName;
+                        m_ROOTNode.Name = mailbox.m_objMailboxID.m_strMailboxID;
                         m_ROOTNode.Tag = tagPropertiesMailBox;
                         m_ROOTNode.Checked = true;
                         parentNode.Nodes.Add(m_ROOTNode);
@@ -713,24 +710,24 @@ namespace RalvoVik.Model
                     }
                     else
                     {
-                        TreeNode newnode1 = new TreeNode(sub);
-                        newnode1.Checked = IsPrevChecked;
+                        TreeNode childNode = new TreeNode(sub);
+                        childNode.Checked = IsPrevChecked;
 
-                        int newnodeindx = current_parent.Nodes.Add(newnode1);
-                        newnode1 = current_parent.Nodes[newnodeindx];
-                        if (String.IsNullOrEmpty(newnode1.ImageKey))
+                        int newnodeindx = current_parent.Nodes.Add(childNode);
+                        childNode = current_parent.Nodes[newnodeindx];
+                        if (String.IsNullOrEmpty(childNode.ImageKey))
                         {
                             if (subsub.Length > 1)
                             {
-                                newnode1.ImageKey = current_parent.ImageKey;
-                                newnode1.SelectedImageKey = newnode1.ImageKey;
+                                childNode.ImageKey = current_parent.ImageKey;
+                                childNode.SelectedImageKey = childNode.ImageKey;
                             }
                             else
                             {
-                                newnode1.SelectedImageKey = newnode1.ImageKey;
+                                childNode.SelectedImageKey = childNode.ImageKey;
                             }
                         }
-                        current_parent = newnode1;
+                        current_parent = childNode;
                     }
                 }
             }
@@ -796,7 +793,7 @@ namespace RalvoVik.Model
                         {
                             #region add folder to treview
 
-                            Folder folder = (Folder)objFolder;
+                            Folder folder = objFolder;
                             TagProperties tagProperties = new TagProperties();
                             tagProperties.FolderID = folder.m_objFolderID;
                             tagProperties.ParentID = folder.m_parentFolderID;
@@ -914,7 +911,7 @@ namespace RalvoVik.Model
 
                 if (RalvoVik.Classes.UserInput.IsSplitStart)
                 {
-                    if (!((GenericMessageItem)mailobj).IsDeleted)
+                    if (!mailobj.IsDeleted)
                     {
                         string itemFolderPath = mailobj.FolderPath.Trim(new[] { '\\' });
                         itemFolderPath = itemFolderPath.Replace("IPMRoot\\", "").Trim();
@@ -1041,7 +1038,7 @@ namespace RalvoVik.Model
         {
             try
             {
-                m_objMainForm.Invoke(new AddMainNode(addMainRootNode1), new object[] { p_mainNode });
+                m_objMainForm.Invoke(new AddMainNode(createMainRootNode), new object[] { p_mainNode });
             }
             catch (Exception ex)
             {
@@ -1050,7 +1047,7 @@ namespace RalvoVik.Model
             }
         }
 
-        public void addMainRootNode1(string p_rootName)
+        public void createMainRootNode(string p_rootName)
         {
             try
             {
@@ -1206,18 +1203,18 @@ namespace RalvoVik.Model
             }
         }
 
-        public void addRootNode(TreeNode p_objMergePstRootNode, string p_folderName, string p_parent, int p_folderItemCount)
+        public void addRootNode(TreeNode p_objMergePstRootNode, string p_folderName, string p_folderPath, int p_folderItemCount)
         {
             try
             {
-                p_parent = p_parent.Replace("%2F", "/");
-                p_parent = p_parent.Replace("%25", "%");
+                p_folderPath = p_folderPath.Replace("%2F", "/");
+                p_folderPath = p_folderPath.Replace("%25", "%");
                 Application.DoEvents();
                 if (p_folderItemCount > 0)
                     p_objMergePstRootNode.Text = p_folderName + "[" + p_folderItemCount.ToString() + "]";
                 else
                     p_objMergePstRootNode.Text = p_folderName;
-                p_objMergePstRootNode.Tag = p_parent;
+                p_objMergePstRootNode.Tag = p_folderPath;
                 p_objMergePstRootNode.ImageIndex = 13;
                 p_objMergePstRootNode.SelectedImageIndex = 13;
 
@@ -1262,12 +1259,12 @@ namespace RalvoVik.Model
                 else
                     childnode.Text = p_folderName;
 
-                string s = p_parentPath + "\\" + p_folderName;
-                s = s.Replace("%2F", "/");
-                s = s.Replace("%25", "%");
+                string nodePath = p_parentPath + "\\" + p_folderName;
+                nodePath = nodePath.Replace("%2F", "/");
+                nodePath = nodePath.Replace("%25", "%");
 
 
-                childnode.Tag = s;
+                childnode.Tag = nodePath;
 
                 switch (p_folderType)
                 {
@@ -1398,7 +1395,7 @@ namespace RalvoVik.Model
             {
                 if (RalvoVik.Classes.UserInput.IsSplitStart)
                 {
-                    if (!((GenericMessageItem)p_objAppointment).IsDeleted)
+                    if (!p_objAppointment.IsDeleted)
                     {
                         AppointmentItem appoinmentItem = p_objAppointment;
                         string itemFolderPath = appoinmentItem.FolderPath.Trim(new[] { '\\' });
@@ -1439,7 +1436,7 @@ namespace RalvoVik.Model
             {
                 if (RalvoVik.Classes.UserInput.IsSplitStart)
                 {
-                    if (!((GenericMessageItem)p_objContact).IsDeleted)
+                    if (!p_objContact.IsDeleted)
                     {
                         ContactItem contactItem = p_objContact;
                         string itemFolderPath = contactItem.FoldePath.Trim(new[] { '\\' });
@@ -1480,7 +1477,7 @@ namespace RalvoVik.Model
             {
                 if (RalvoVik.Classes.UserInput.IsSplitStart)
                 {
-                    if (!((GenericMessageItem)p_objJournal).IsDeleted)
+                    if (!p_objJournal.IsDeleted)
                     {
                         JournalItem journalItem = p_objJournal;
                         string itemFolderPath = journalItem.FolderPath.Trim(new[] { '\\' });
@@ -1520,7 +1517,7 @@ namespace RalvoVik.Model
             {
                 if (RalvoVik.Classes.UserInput.IsSplitStart)
                 {
-                    if (!((GenericMessageItem)p_objTask).IsDeleted)
+                    if (!p_objTask.IsDeleted)
                     {
                         TaskItem taskItem = p_objTask;
                         string itemFolderPath = taskItem.FolderPath.Trim(new[] { '\\' });
@@ -1561,7 +1558,7 @@ namespace RalvoVik.Model
             {
                 if (RalvoVik.Classes.UserInput.IsSplitStart)
                 {
-                    if (!((GenericMessageItem)p_objDistList).IsDeleted)
+                    if (!p_objDistList.IsDeleted)
                     {
                         DistListItem distListItem = p_objDistList;
                         string itemFolderPath = distListItem.FolderPath.Trim(new[] { '\\' });
@@ -1612,7 +1609,7 @@ namespace RalvoVik.Model
                     {
                         try
                         {
-                            IsStopCmdSucceessful = ((IReader)m_objReaderManager.m_objIReader2).StopProcess();
+                            IsStopCmdSucceessful = m_objReaderManager.m_objIReader2.StopProcess();
                             m_ISResult = IsStopCmdSucceessful;
                             m_iPercentage = 100;
                             m_iPercentage = 0;
@@ -1984,19 +1981,18 @@ namespace RalvoVik.Model
             }
         }
 
-        public void stopScanSet(bool flag)
+        public void stopScanSet(bool bStop)
         {
-            scanStop = flag;
-            RalvoVik.Classes.UserInput.IsScanStop = flag;
+            scanStop = bStop;
+            RalvoVik.Classes.UserInput.IsScanStop = bStop;
         }
-        public void stopScanFile(bool flag)
+        public void stopScanFile(bool bStop)
         {
-            scanStop = flag;
-            RalvoVik.Classes.UserInput.IsScanStop = flag;
+            scanStop = bStop;
+            RalvoVik.Classes.UserInput.IsScanStop = bStop;
             if (scanStop == true)
             {
-                bool val = m_objReaderManager.StopReaderProcess();
-                if (val)
+                if (m_objReaderManager.StopReaderProcess())
                 {
 
                     try
@@ -2054,15 +2050,15 @@ namespace RalvoVik.Model
                 {
 
 
-                    foreach (string filePathstName in filePath)
+                    foreach (string srcFilePath in filePath)
                     {
                         RalvoVik.Classes.UserInput.DemoCount = 1;
 
 
 
-                        RalvoVik.Classes.UserInput.Reader_List.TryGetValue(filePathstName, out m_objReader);
+                        RalvoVik.Classes.UserInput.Reader_List.TryGetValue(srcFilePath, out m_objReader);
                         m_objReaderManager.m_objIReader2 = m_objReader; // the reader StopProcess stops is the one splitting now
-                        string fileName = Path.GetFileName(filePathstName);
+                        string fileName = Path.GetFileName(srcFilePath);
 
 
                         m_FileNameReport = fileName;
@@ -2072,12 +2068,12 @@ namespace RalvoVik.Model
 
 
 
-                        RalvoVik.Classes.UserInput.SourcePath = filePathstName;
+                        RalvoVik.Classes.UserInput.SourcePath = srcFilePath;
                         ObjSplitManager.m_objDicWriterList.Clear();
                         RalvoVik.Classes.UserInput.FolderWith_Object = m_FolderList;
                         if (m_objMainForm.dataGridView_ExportDisplyReport.InvokeRequired)
                         {
-                            if (m_folderLists.Cast<string>().Any(filePath => filePath.StartsWith(m_FileNameReport, StringComparison.OrdinalIgnoreCase)))
+                            if (m_folderLists.Cast<string>().Any(folderPath => folderPath.StartsWith(m_FileNameReport, StringComparison.OrdinalIgnoreCase)))
                             {
                                 m_objMainForm.dataGridView_DisplayExport.Invoke((Action)(() => UpdateRow()));
                             }
@@ -2090,7 +2086,7 @@ namespace RalvoVik.Model
                             foreach (string path in m_folderLists)
                             {
 
-                                Folder FL = null;
+                                Folder folder = null;
                                 try
                                 {
                                     m_FolderCompleted++;
@@ -2108,18 +2104,18 @@ namespace RalvoVik.Model
                                         continue;
                                     }
 
-                                    m_FolderList.TryGetValue(path, out FL);
-                                    if (FL != null && !path.Equals(fileName) && path.Contains(fileName))
+                                    m_FolderList.TryGetValue(path, out folder);
+                                    if (folder != null && !path.Equals(fileName) && path.Contains(fileName))
                                     {
                                         m_JoinedFolderCount++;
                                         m_currentFolderPath = path;
-                                        m_objWriterManager.EveFolderFound(FL);
+                                        m_objWriterManager.EveFolderFound(folder);
 
                                         if ((!RalvoVik.Classes.MessageClass.Stopclicked))
                                         {
-                                            m_objReader.GetFolderItems(m_objReaderManager.m_objGetScanParams.m_objGetParams, FL.m_objFolderID);
-                                            (m_objReader as IReader).Reset();
-                                            m_objWriterManager.AddFolderReportRecord(FL.m_folderPath);
+                                            m_objReader.GetFolderItems(m_objReaderManager.m_objGetScanParams.m_objGetParams, folder.m_objFolderID);
+                                            m_objReader.Reset();
+                                            m_objWriterManager.AddFolderReportRecord(folder.m_folderPath);
                                             m_objWriterManager.ResetFolderCount();
                                         }
 
@@ -2127,9 +2123,9 @@ namespace RalvoVik.Model
                                         else
                                         {
 
-                                            (m_objReader as IReader).StopProcess();
-                                            m_objReader.GetFolderItems(m_objReaderManager.m_objGetScanParams.m_objGetParams, FL.m_objFolderID);
-                                            m_objWriterManager.AddFolderReportRecord(FL.m_folderPath);
+                                            m_objReader.StopProcess();
+                                            m_objReader.GetFolderItems(m_objReaderManager.m_objGetScanParams.m_objGetParams, folder.m_objFolderID);
+                                            m_objWriterManager.AddFolderReportRecord(folder.m_folderPath);
                                             m_objWriterManager.ResetFolderCount();
 
                                         }
@@ -2153,7 +2149,7 @@ namespace RalvoVik.Model
                             foreach (string path in m_folderLists)
                             {
                                 m_FolderCompleted++;
-                                Folder FL = null;
+                                Folder folder = null;
                                 try
                                 {
                                     if ((m_objMainForm.m_ExcludeJunksFolder == true) && (path.Contains("Junk E-mail")))
@@ -2170,13 +2166,13 @@ namespace RalvoVik.Model
                                     }
 
 
-                                    m_FolderList.TryGetValue(path, out FL);
-                                    if (FL != null && path.Contains(fileName))
+                                    m_FolderList.TryGetValue(path, out folder);
+                                    if (folder != null && path.Contains(fileName))
                                     {
                                         m_JoinedFolderCount++;
                                         m_currentFolderPath = path;
-                                        m_objWriterManager.EveFolderFound(FL);
-                                        m_objReader.GetFolderItems(m_objReaderManager.m_objGetScanParams.m_objGetParams, FL.m_objFolderID);
+                                        m_objWriterManager.EveFolderFound(folder);
+                                        m_objReader.GetFolderItems(m_objReaderManager.m_objGetScanParams.m_objGetParams, folder.m_objFolderID);
                                     }
                                 }
                                 catch (Exception exGetFolderItemsMyMail)
@@ -2191,7 +2187,7 @@ namespace RalvoVik.Model
                             m_obj_report.SaveReport(FailedReport);
                         if (m_objMainForm.dataGridView_ExportDisplyReport.InvokeRequired)
                         {
-                            m_objMainForm.dataGridView_DisplayExport.Invoke(new m_DelUpdtRow1(UpdateRow1));
+                            m_objMainForm.dataGridView_DisplayExport.Invoke(new m_DelUpdtRowStatus(UpdateRowStatus));
                         }
                     }
                     m_objWriterManager.AddReportRecord();

@@ -84,15 +84,15 @@ namespace RalvoVik.Model
 
         public bool StopReaderProcess()
         {
-            bool Flag = false;
+            bool bStopped = false;
 
             if (m_objReader != null)
             {
                 m_objReader.StopProcess();
-                Flag = true;
+                bStopped = true;
             }
 
-            return Flag;
+            return bStopped;
         }
 
         #endregion
@@ -101,19 +101,19 @@ namespace RalvoVik.Model
         public bool GetReader(string p_SrcPath, string p_DestPath)// Get database reader object from the reader manager based on ost.
         {
             string strMethodName = "GetReader";
-            string p_AssemblyName = null;
-            string p_MethodName = null;
+            string strReaderDllPath = null;
+            string strFactoryClassName = null;
 
-            string p_ReaderClassName = "";
+            string strReaderDllName = "";
 
             m_SrcPath = p_SrcPath;
             m_IsRdrObj = false;
             try
             {
-                GetClassNameFromReaderXMLFile(out p_MethodName, out p_ReaderClassName);
+                GetClassNameFromReaderXMLFile(out strFactoryClassName, out strReaderDllName);
                 TORTEZA.ReaderManager.ReaderManager objReaderManager = new TORTEZA.ReaderManager.ReaderManager();
 
-                p_AssemblyName = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), p_ReaderClassName);
+                strReaderDllPath = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), strReaderDllName);
 
                 CreateParam objCreateParam = new CreateParam();
 
@@ -124,7 +124,7 @@ namespace RalvoVik.Model
                     System.IO.Directory.CreateDirectory(objCreateParam.m_strDestinationPath);
                 }
 
-                m_objReader = (IReader2)objReaderManager.GetReader(p_AssemblyName, p_MethodName, objCreateParam, "{01B5D572-D8B6-4ae0-95A2-01AA812F54B4}");
+                m_objReader = (IReader2)objReaderManager.GetReader(strReaderDllPath, strFactoryClassName, objCreateParam, "{01B5D572-D8B6-4ae0-95A2-01AA812F54B4}");
 
 
                 RalvoVik.Classes.MessageClass.TempReaderobject = m_objReader;
@@ -231,12 +231,12 @@ namespace RalvoVik.Model
                         {
                             m_objMainForm.tveFolderList.Invoke(new MethodInvoker(delegate
                             {
-                                TreeNode MailBox = m_objMainForm.tveFolderList.Nodes[0];
-                                foreach (TreeNode i in MailBox.Nodes)
+                                TreeNode rootNode = m_objMainForm.tveFolderList.Nodes[0];
+                                foreach (TreeNode mailboxNode in rootNode.Nodes)
                                 {
-                                    if (i.Text == RalvoVik.Classes.UserInput.m_MailBoxName)
+                                    if (mailboxNode.Text == RalvoVik.Classes.UserInput.m_MailBoxName)
                                     {
-                                        MailBox.Nodes.Remove(i);
+                                        rootNode.Nodes.Remove(mailboxNode);
                                             break;
                                     }
                                 }

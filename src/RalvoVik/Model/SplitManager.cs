@@ -451,7 +451,7 @@ namespace RalvoVik.Model
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool SplitBySize(Folder p_objFolder, GenericMessageItem p_objItem)
         {
-            IWriter KitObj = null;
+            IWriter objWriter = null;
             string PSTName = "";
             bool IsAdded = true;
             MessageClass.MaxPSTSize = 2199023255552;
@@ -478,13 +478,13 @@ namespace RalvoVik.Model
                 {
                     if (m_objDicWriterList.ContainsKey(PSTName))
                     {
-                        UserInput.IWriterObj = KitObj = m_objDicWriterList[PSTName];
+                        UserInput.IWriterObj = objWriter = m_objDicWriterList[PSTName];
                     }
                 }
 
-                TORTEZA.Writer.CreateParams objParam1 = new CreateParams();
-                objParam1.objGenericMsgItem = p_objItem;
-                IsAdded = UserInput.IWriterObj.AddItem(p_objFolder, objParam1);
+                TORTEZA.Writer.CreateParams objCreateParams = new CreateParams();
+                objCreateParams.objGenericMsgItem = p_objItem;
+                IsAdded = UserInput.IWriterObj.AddItem(p_objFolder, objCreateParams);
             }
             catch (Exception ex)
             {
@@ -522,10 +522,10 @@ namespace RalvoVik.Model
                             }
                         }
 
-                        TORTEZA.Writer.CreateParams objParam1 = new CreateParams();
-                        objParam1.objGenericMsgItem = p_objItem;
+                        TORTEZA.Writer.CreateParams objCreateParams = new CreateParams();
+                        objCreateParams.objGenericMsgItem = p_objItem;
 
-                        IsAdded = UserInput.IWriterObj.AddItem(p_objFolder, objParam1);
+                        IsAdded = UserInput.IWriterObj.AddItem(p_objFolder, objCreateParams);
                     }
                     else
                     {
@@ -544,10 +544,10 @@ namespace RalvoVik.Model
                             }
                         }
 
-                        TORTEZA.Writer.CreateParams objParam1 = new CreateParams();
-                        objParam1.objGenericMsgItem = p_objItem;
+                        TORTEZA.Writer.CreateParams objCreateParams = new CreateParams();
+                        objCreateParams.objGenericMsgItem = p_objItem;
 
-                        IsAdded = UserInput.IWriterObj.AddItem(p_objFolder, objParam1);
+                        IsAdded = UserInput.IWriterObj.AddItem(p_objFolder, objCreateParams);
                     }
                 }
                 else
@@ -578,18 +578,18 @@ namespace RalvoVik.Model
                                 FromDateRange = startDate;
                         }
 
-                        foreach (DateTime startDate in UserInput.ToDateRange)
+                        foreach (DateTime endDate in UserInput.ToDateRange)
                         {
-                            if (startDate > ToDateRange)
-                                ToDateRange = startDate;
+                            if (endDate > ToDateRange)
+                                ToDateRange = endDate;
                         }
 
                         bool IsDateContain = IsDateCovered(p_objItemDateTime.Date, UserInput.FromDateRange, UserInput.ToDateRange);
                         if (IsDateContain)
                         {
-                            TORTEZA.Writer.CreateParams objParam1 = new CreateParams();
-                            objParam1.objGenericMsgItem = p_objItem;
-                            IsAdded = UserInput.IWriterObj.AddItem(p_objFolder, objParam1);
+                            TORTEZA.Writer.CreateParams objCreateParams = new CreateParams();
+                            objCreateParams.objGenericMsgItem = p_objItem;
+                            IsAdded = UserInput.IWriterObj.AddItem(p_objFolder, objCreateParams);
                         }
                         else {
                             IsAdded = true;
@@ -629,10 +629,10 @@ namespace RalvoVik.Model
                                     }
                                 }
 
-                                TORTEZA.Writer.CreateParams objParam1 = new CreateParams();
-                                objParam1.objGenericMsgItem = p_objItem;
+                                TORTEZA.Writer.CreateParams objCreateParams = new CreateParams();
+                                objCreateParams.objGenericMsgItem = p_objItem;
 
-                                IsAdded &= UserInput.IWriterObj.AddItem(p_objFolder, objParam1);
+                                IsAdded &= UserInput.IWriterObj.AddItem(p_objFolder, objCreateParams);
                             }
                         }
                     }
@@ -727,9 +727,9 @@ namespace RalvoVik.Model
                     }
                 }
 
-                TORTEZA.Writer.CreateParams objParam1 = new CreateParams();
-                objParam1.objGenericMsgItem = p_objItem;
-                IsAdded = UserInput.IWriterObj.AddItem(p_objFolder, objParam1);
+                TORTEZA.Writer.CreateParams objCreateParams = new CreateParams();
+                objCreateParams.objGenericMsgItem = p_objItem;
+                IsAdded = UserInput.IWriterObj.AddItem(p_objFolder, objCreateParams);
             }
             catch (Exception ex)
             {
@@ -747,7 +747,7 @@ namespace RalvoVik.Model
 
             try
             {
-                int ItemYear = int.Parse(p_objItemDateTime.Year.ToString());
+                int ItemYear = p_objItemDateTime.Year;
 
                 if ((ItemYear >= UserInput.FromYear) && (ItemYear <= UserInput.ToYear))
                 {
@@ -766,9 +766,9 @@ namespace RalvoVik.Model
                         }
                     }
 
-                    TORTEZA.Writer.CreateParams objParam1 = new CreateParams();
-                    objParam1.objGenericMsgItem = p_objItem;
-                    IsAdded = UserInput.IWriterObj.AddItem(p_objFolder, objParam1);
+                    TORTEZA.Writer.CreateParams objCreateParams = new CreateParams();
+                    objCreateParams.objGenericMsgItem = p_objItem;
+                    IsAdded = UserInput.IWriterObj.AddItem(p_objFolder, objCreateParams);
                 }
             }
             catch (Exception ex)
@@ -800,9 +800,9 @@ namespace RalvoVik.Model
                 {
                     string[] multiRecipients = p_objItem.To.Split(';');
 
-                    foreach (string recipients in multiRecipients)
+                    foreach (string recipient in multiRecipients)
                     {
-                        if (!string.IsNullOrEmpty(p_objItem.To) && UserInput.SelectedEmailIds.Contains((EmailID(recipients) ?? string.Empty).Trim()))
+                        if (!string.IsNullOrEmpty(p_objItem.To) && UserInput.SelectedEmailIds.Contains((EmailID(recipient) ?? string.Empty).Trim()))
                         {
                             canAdded = true;
                         }
@@ -812,9 +812,9 @@ namespace RalvoVik.Model
                 {
                     string[] multiRecipients = p_objItem.CC.Split(';');
 
-                    foreach (string recipients in multiRecipients)
+                    foreach (string recipient in multiRecipients)
                     {
-                        if (!string.IsNullOrEmpty(p_objItem.CC) && UserInput.SelectedEmailIds.Contains((EmailID(recipients) ?? string.Empty).Trim()))
+                        if (!string.IsNullOrEmpty(p_objItem.CC) && UserInput.SelectedEmailIds.Contains((EmailID(recipient) ?? string.Empty).Trim()))
                         {
                             canAdded = true;
                         }
@@ -825,9 +825,9 @@ namespace RalvoVik.Model
                 {
                     string[] multiRecipients = p_objItem.BCC.Split(';');
 
-                    foreach (string recipients in multiRecipients)
+                    foreach (string recipient in multiRecipients)
                     {
-                        if (!string.IsNullOrEmpty(p_objItem.BCC) && UserInput.SelectedEmailIds.Contains((EmailID(recipients) ?? string.Empty).Trim()))
+                        if (!string.IsNullOrEmpty(p_objItem.BCC) && UserInput.SelectedEmailIds.Contains((EmailID(recipient) ?? string.Empty).Trim()))
                         {
                             canAdded = true;
                         }
@@ -852,9 +852,9 @@ namespace RalvoVik.Model
 
                     if (canAdded)
                     {
-                        TORTEZA.Writer.CreateParams objParam1 = new CreateParams();
-                        objParam1.objGenericMsgItem = p_objItem;
-                        IsAdded = UserInput.IWriterObj.AddItem(p_objFolder, objParam1);
+                        TORTEZA.Writer.CreateParams objCreateParams = new CreateParams();
+                        objCreateParams.objGenericMsgItem = p_objItem;
+                        IsAdded = UserInput.IWriterObj.AddItem(p_objFolder, objCreateParams);
                     }
                     else
                     {
@@ -870,7 +870,7 @@ namespace RalvoVik.Model
             return IsAdded;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool SplitByCategory(Folder p_objFolder, GenericMessageItem p_objItem, string Type)
+        public bool SplitByCategory(Folder p_objFolder, GenericMessageItem p_objItem, string p_strCategory)
         {
             string PSTName = "";
             bool IsAdded = true;
@@ -878,7 +878,7 @@ namespace RalvoVik.Model
 
             try
             {
-                PSTName = Type + ".pst";
+                PSTName = p_strCategory + ".pst";
 
                 if (!m_objDicWriterList.ContainsKey(PSTName))
                 {
@@ -893,9 +893,9 @@ namespace RalvoVik.Model
                     }
                 }
 
-                TORTEZA.Writer.CreateParams objParam1 = new CreateParams();
-                objParam1.objGenericMsgItem = p_objItem;
-                IsAdded = UserInput.IWriterObj.AddItem(p_objFolder, objParam1);
+                TORTEZA.Writer.CreateParams objCreateParams = new CreateParams();
+                objCreateParams.objGenericMsgItem = p_objItem;
+                IsAdded = UserInput.IWriterObj.AddItem(p_objFolder, objCreateParams);
             }
             catch (Exception ex)
             {
@@ -926,9 +926,9 @@ namespace RalvoVik.Model
 
             try
             {
-                TORTEZA.Writer.SysWriterCommon.CreateWriterParams p_objData = null;
+                TORTEZA.Writer.SysWriterCommon.CreateWriterParams objWriterParams = null;
 
-                p_objData = new TORTEZA.Writer.SysWriterCommon.CreateWriterParams();
+                objWriterParams = new TORTEZA.Writer.SysWriterCommon.CreateWriterParams();
 
                 string storefile = null;
                 object[] mParams = new object[1];
@@ -940,10 +940,10 @@ namespace RalvoVik.Model
                     storefile = storefile.Substring(0, 240) + ".pst";
                 }
 
-                p_objData.p_strPath = storefile;
-                p_objData.objMode = TORTEZA.Writer.SysWriterCommon.Mode.CREATE;
-                p_objData.SizeLimit = MessageClass.MaxPSTSize;
-                mParams[0] = p_objData;
+                objWriterParams.p_strPath = storefile;
+                objWriterParams.objMode = TORTEZA.Writer.SysWriterCommon.Mode.CREATE;
+                objWriterParams.SizeLimit = MessageClass.MaxPSTSize;
+                mParams[0] = objWriterParams;
 
                 UserInput.objWriterManager.GetWriterObj("PST", "PSTWriterFactory", asWriterPath, WriterManagerObject, mParams);
             }
