@@ -102,7 +102,7 @@ namespace RalvoVik
             this.chbJournalFilter = new System.Windows.Forms.CheckBox();
             this.groupBoxAdvanceOption = new System.Windows.Forms.GroupBox();
             this.sysChbExcludeDeleted = new System.Windows.Forms.CheckBox();
-            this.sysChbExcludeChunksFolder = new System.Windows.Forms.CheckBox();
+            this.sysChbExcludeJunkFolder = new System.Windows.Forms.CheckBox();
             this.sysChbSkipDuplicateItems = new System.Windows.Forms.CheckBox();
             this.sysbtnSpecifyCriteria = new System.Windows.Forms.Button();
             this.sysSplitPSTChkb = new System.Windows.Forms.CheckBox();
@@ -1020,7 +1020,7 @@ namespace RalvoVik
             // groupBoxAdvanceOption
             // 
             this.groupBoxAdvanceOption.Controls.Add(this.sysChbExcludeDeleted);
-            this.groupBoxAdvanceOption.Controls.Add(this.sysChbExcludeChunksFolder);
+            this.groupBoxAdvanceOption.Controls.Add(this.sysChbExcludeJunkFolder);
             this.groupBoxAdvanceOption.Controls.Add(this.sysChbSkipDuplicateItems);
             this.groupBoxAdvanceOption.Controls.Add(this.sysbtnSpecifyCriteria);
             this.groupBoxAdvanceOption.Controls.Add(this.sysSplitPSTChkb);
@@ -1044,14 +1044,14 @@ namespace RalvoVik
             this.sysChbExcludeDeleted.Text = "Exclude Deleted Items folder";
             this.sysChbExcludeDeleted.CheckedChanged += new System.EventHandler(this.sysChbExcludeDeleted_CheckedChanged);
             // 
-            // sysChbExcludeChunksFolder
+            // sysChbExcludeJunkFolder
             // 
-            this.sysChbExcludeChunksFolder.Location = new System.Drawing.Point(12, 48);
-            this.sysChbExcludeChunksFolder.Name = "sysChbExcludeChunksFolder";
-            this.sysChbExcludeChunksFolder.Size = new System.Drawing.Size(280, 20);
-            this.sysChbExcludeChunksFolder.TabIndex = 1;
-            this.sysChbExcludeChunksFolder.Text = "Exclude Junk E-mail folder";
-            this.sysChbExcludeChunksFolder.CheckedChanged += new System.EventHandler(this.sysChbExcludeChunksFolder_CheckedChanged);
+            this.sysChbExcludeJunkFolder.Location = new System.Drawing.Point(12, 48);
+            this.sysChbExcludeJunkFolder.Name = "sysChbExcludeJunkFolder";
+            this.sysChbExcludeJunkFolder.Size = new System.Drawing.Size(280, 20);
+            this.sysChbExcludeJunkFolder.TabIndex = 1;
+            this.sysChbExcludeJunkFolder.Text = "Exclude Junk E-mail folder";
+            this.sysChbExcludeJunkFolder.CheckedChanged += new System.EventHandler(this.sysChbExcludeJunkFolder_CheckedChanged);
             // 
             // sysChbSkipDuplicateItems
             // 
@@ -1634,7 +1634,7 @@ namespace RalvoVik
         private System.Windows.Forms.CheckBox chbJournalFilter;
         private System.Windows.Forms.GroupBox groupBoxAdvanceOption;
         private System.Windows.Forms.CheckBox sysChbExcludeDeleted;
-        private System.Windows.Forms.CheckBox sysChbExcludeChunksFolder;
+        private System.Windows.Forms.CheckBox sysChbExcludeJunkFolder;
         private System.Windows.Forms.CheckBox sysChbSkipDuplicateItems;
         private System.Windows.Forms.Button sysbtnSpecifyCriteria;
         private System.Windows.Forms.CheckBox sysSplitPSTChkb;

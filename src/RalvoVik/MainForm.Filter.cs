@@ -281,7 +281,7 @@ namespace RalvoVik
                 m_objLogFile.Error("To :" + MessageClass.Mail_To.ToString());
                 m_objLogFile.Error("Subject :" + MessageClass.Mail_Subject.ToString());
                 m_objLogFile.Error("Body :" + MessageClass.Mail_body.ToString());
-                m_objLogFile.Error("From :" + MessageClass.Mail_Form.ToString());
+                m_objLogFile.Error("From :" + MessageClass.Mail_From.ToString());
                 m_objLogFile.Error("Cc :" + MessageClass.Mail_CC.ToString());
                 m_objLogFile.Error("Bcc :" + MessageClass.Mail_BCC.ToString());
                 m_objLogFile.Error("Attachment :" + MessageClass.Mail_Attachment.ToString());
@@ -614,10 +614,10 @@ namespace RalvoVik
                     try
                     {
                         this.m_flagSelectedFolder = false;
-                        string value1 = e.Node.FullPath;
-                        value1 =value1.Substring(value1.IndexOf('\\') + 1);
-                        if (!(this.m_FolderList.Contains(value1)) && (!(value1.Equals("Root"))))
-                        this.m_FolderList.Add(value1);
+                        string folderPath = e.Node.FullPath;
+                        folderPath =folderPath.Substring(folderPath.IndexOf('\\') + 1);
+                        if (!(this.m_FolderList.Contains(folderPath)) && (!(folderPath.Equals("Root"))))
+                        this.m_FolderList.Add(folderPath);
                     }
                     catch (Exception )
                     { }
@@ -634,10 +634,10 @@ namespace RalvoVik
 
 
                         m_flagSelectedFolder = true;
-                        string value = e.Node.FullPath;
-                        value = value.Substring(value.IndexOf('\\') + 1);
+                        string folderPath = e.Node.FullPath;
+                        folderPath = folderPath.Substring(folderPath.IndexOf('\\') + 1);
 
-                        this.m_FolderList.Remove(value);
+                        this.m_FolderList.Remove(folderPath);
                     }
                     catch (Exception )
                     { }
@@ -721,14 +721,14 @@ namespace RalvoVik
             if (cmbSelectMbGb.SelectedItem.ToString() == "MB")
             {
                 numericUpDown1.Minimum = new decimal(50);
-                numericUpDown1.Maximum = (decimal)(MessageClass.Max_sizeSupportedByOutlook * 1024);
+                numericUpDown1.Maximum = MessageClass.Max_sizeSupportedByOutlook * 1024;
                 numericUpDown1.Value = new decimal(50);
             }
 
             else
             {
                 numericUpDown1.Minimum = decimal.One;
-                numericUpDown1.Maximum = (decimal)MessageClass.Max_sizeSupportedByOutlook;
+                numericUpDown1.Maximum = MessageClass.Max_sizeSupportedByOutlook;
                 numericUpDown1.Value = decimal.One;
             }
         }
@@ -752,12 +752,12 @@ namespace RalvoVik
 
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void sysChbExcludeChunksFolder_CheckedChanged(object sender, EventArgs e)
+        private void sysChbExcludeJunkFolder_CheckedChanged(object sender, EventArgs e)
         {
             
            
 
-            if (sysChbExcludeChunksFolder.Checked == true)
+            if (sysChbExcludeJunkFolder.Checked == true)
             {
                 m_ExcludeJunksFolder = true;
             }
@@ -813,7 +813,7 @@ namespace RalvoVik
                 txbDestExistingpst.Text = openFiles[0];
                 m_DestinationPath = txbDestExistingpst.Text;
                 FileInfo fInfo = new FileInfo(txbDestExistingpst.Text);
-                m_destinationDirPath = fInfo.DirectoryName.ToString();
+                m_destinationDirPath = fInfo.DirectoryName;
                 
 
             }
@@ -826,9 +826,7 @@ namespace RalvoVik
             {
                 
                 txtdestMergeNew.Visible = true;
-                string tempPath = "";
-                tempPath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
-                txtdestMergeNew.Text = tempPath ;
+                txtdestMergeNew.Text = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
                 m_DestinationPath = txtdestMergeNew.Text;
                 m_destinationDirPath = "";
                 

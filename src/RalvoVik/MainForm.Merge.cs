@@ -178,17 +178,17 @@ namespace RalvoVik
             try
             
             {
-                string strProgramFiles86 = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFiles);
+                string strProgramFiles = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFiles);
                 bool is64BitProcess = (IntPtr.Size == 8); //64 bit                
                 if (is64BitProcess)
                 {
                     sBit = GetOutlookBitFormat();
                     if (sBit == "x86")
-                        RedemptionDllFilePath = strProgramFiles86 + "(" + sBit + ")";
+                        RedemptionDllFilePath = strProgramFiles + "(" + sBit + ")";
                 }
                 else
                 {
-                    RedemptionDllFilePath = strProgramFiles86;
+                    RedemptionDllFilePath = strProgramFiles;
                 }
                 RedemptionDllFilePath += "\\Common Files\\BRASATRO\\PrinoVex Split PST";
 
@@ -804,18 +804,16 @@ namespace RalvoVik
             {
                 if (this.sobj.InvokeRequired)
                 {
-                    object[] objArray = new object[1];
-                    objArray[0] = p_fileName;
-                    this.sobj.Invoke(new UpdateExpPrg(this.UpdateFileName), objArray);
+                    this.sobj.Invoke(new UpdateExpPrg(this.UpdateFileName), p_fileName);
                 }
                 else
                 {
-                    string str = p_fileName;
+                    string displayName = p_fileName;
                     if (p_fileName.Length > 39)
                     {
-                        str = p_fileName.Substring(0, 36) + "...";
+                        displayName = p_fileName.Substring(0, 36) + "...";
                     }
-                    this.sobj.SysMain_LblFName.Text = str;
+                    this.sobj.SysMain_LblFName.Text = displayName;
                     toolTip.SetToolTip(sobj.SysMain_LblFName, p_fileName);
       
                 }

@@ -83,17 +83,17 @@ namespace RalvoVik
             {
                 if (radioButtonMerge.Checked)
                 {
-                    Control[] array = m_MD5_PropertiesObj.Controls.Find("panel2", true);
-                    array[0].Controls.Remove(objContFiled);
+                    Control[] panels = m_MD5_PropertiesObj.Controls.Find("panel2", true);
+                    panels[0].Controls.Remove(objContFiled);
                     m_MD5_PropertiesObj.groupBox1.Dock = DockStyle.Fill;
-                    array[0].Controls.Add(m_MD5_PropertiesObj.groupBox1);
+                    panels[0].Controls.Add(m_MD5_PropertiesObj.groupBox1);
                 }
                 else if (radioButtonMergecontact.Checked)
                 {
-                    Control[] array2 = m_MD5_PropertiesObj.Controls.Find("panel2", true);
-                    array2[0].Controls.Remove(m_MD5_PropertiesObj.groupBox1);
+                    Control[] panels = m_MD5_PropertiesObj.Controls.Find("panel2", true);
+                    panels[0].Controls.Remove(m_MD5_PropertiesObj.groupBox1);
                     objContFiled.Dock = DockStyle.Fill;
-                    array2[0].Controls.Add(objContFiled);
+                    panels[0].Controls.Add(objContFiled);
                 }
             }
             catch (Exception)
@@ -255,10 +255,10 @@ namespace RalvoVik
         {
             try
             {
-                string text = Path.Combine(Application.StartupPath, "Prerequisite.txt");
-                if (File.Exists(text))
+                string prerequisiteFile = Path.Combine(Application.StartupPath, "Prerequisite.txt");
+                if (File.Exists(prerequisiteFile))
                 {
-                    File.Delete(text);
+                    File.Delete(prerequisiteFile);
                 }
                 checkRequisition(true);
             }
@@ -354,13 +354,13 @@ namespace RalvoVik
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void toolstrip_displayname_Click(object sender, EventArgs e)
         {
-            Name Name = new Name();
-            Name.ShowDialog();
-            if (Name.m_strUsername != null)
+            Name nameForm = new Name();
+            nameForm.ShowDialog();
+            if (nameForm.m_strUsername != null)
             {
-                m_strnwPSTUsername = Name.m_strUsername;
+                m_strnwPSTUsername = nameForm.m_strUsername;
             }
-            Name.Dispose();
+            nameForm.Dispose();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -435,8 +435,7 @@ namespace RalvoVik
                     }
                 }
                 lbl_destinationpath.Text = UserInput.DestinationPath;
-                bool flag = Validate();
-                if (flag)
+                if (Validate())
                 {
                     m_bProcessFlag = false;
                 }
@@ -451,9 +450,9 @@ namespace RalvoVik
         public bool Validate()
         {
             bool result = false;
-            string str = null;
+            string itemTypes = null;
             string selectedTab = UserInput.SplitType;
-            bool flag, flag2, flag3;
+            bool hasDateDetails, hasSplitSize;
             if (!(selectedTab == "splitbysize"))
             {
                 if (!(selectedTab == "splitbydate"))
@@ -469,35 +468,34 @@ namespace RalvoVik
                                     return result;
                                 }
                                 lbl_splitoption.Text = "Split By Category";
-                                flag3 = (UserInput.IsMail || UserInput.IsNote || UserInput.IsCalendar || UserInput.IsContact || UserInput.IsJournal || UserInput.IsTask);
-                                if (flag3)
+                                if (UserInput.IsMail || UserInput.IsNote || UserInput.IsCalendar || UserInput.IsContact || UserInput.IsJournal || UserInput.IsTask)
                                 {
                                     result = true;
                                     if (UserInput.IsMail)
                                     {
-                                        str = "Mail";
+                                        itemTypes = "Mail";
                                     }
                                     if (UserInput.IsCalendar)
                                     {
-                                        str += " Calendar";
+                                        itemTypes += " Calendar";
                                     }
                                     if (UserInput.IsContact)
                                     {
-                                        str += " Contact";
+                                        itemTypes += " Contact";
                                     }
                                     if (UserInput.IsTask)
                                     {
-                                        str += " Task";
+                                        itemTypes += " Task";
                                     }
                                     if (UserInput.IsJournal)
                                     {
-                                        str += " Journal";
+                                        itemTypes += " Journal";
                                     }
                                     if (UserInput.IsNote)
                                     {
-                                        str += " Note";
+                                        itemTypes += " Note";
                                     }
-                                    lbl_type.Text = "Split By " + str;
+                                    lbl_type.Text = "Split By " + itemTypes;
                                 }
                                 else
                                 {
@@ -507,8 +505,7 @@ namespace RalvoVik
                             else
                             {
                                 lbl_splitoption.Text = "Split By Email";
-                                flag3 = (UserInput.SelectedEmailIds.Count > 0);
-                                if (flag3)
+                                if (UserInput.SelectedEmailIds.Count > 0)
                                 {
                                     result = true;
                                     lbl_type.Text = "Split By multiple email ids.";
@@ -522,14 +519,12 @@ namespace RalvoVik
                         else
                         {
                             lbl_splitoption.Text = "Split By Year";
-                            flag3 = (UserInput.FromYear > UserInput.ToYear);
-                            if (flag3)
+                            if (UserInput.FromYear > UserInput.ToYear)
                             {
                                 SysUtil.ShowAlert(MessageClass.strAppName, "From year is greater than To year.");
                                 return false;
                             }
-                            flag3 = (UserInput.FromYear != 0 && UserInput.ToYear != 0);
-                            if (flag3)
+                            if (UserInput.FromYear != 0 && UserInput.ToYear != 0)
                             {
                                 result = true;
                                 lbl_type.Text = "Split By " + UserInput.FromYear.ToString() + "-" + UserInput.ToYear.ToString();
@@ -543,12 +538,10 @@ namespace RalvoVik
                     else
                     {
                         lbl_splitoption.Text = "Split By Folder";
-                        flag3 = !UserInput.SingleFolderPST;
-                        if (flag3)
+                        if (!UserInput.SingleFolderPST)
                         {
                             result = true;
-                            flag3 = (ToolName == "PrinoVex OST Splitter");
-                            if (flag3)
+                            if (ToolName == "PrinoVex OST Splitter")
                             {
                                 lbl_type.Text = "Create Separate OST file for each selected folder(s).";
                             }
@@ -559,12 +552,10 @@ namespace RalvoVik
                         }
                         else
                         {
-                            flag3 = UserInput.SingleFolderPST;
-                            if (flag3)
+                            if (UserInput.SingleFolderPST)
                             {
                                 result = true;
-                                flag3 = (ToolName == "PrinoVex OST Splitter");
-                                if (flag3)
+                                if (ToolName == "PrinoVex OST Splitter")
                                 {
                                     lbl_type.Text = "Create Single OST file for selected folder(s).";
                                 }
@@ -572,12 +563,10 @@ namespace RalvoVik
                                 {
                                     lbl_type.Text = "Create Single PST file for selected folder(s).";
                                 }
-                                flag3 = (UserInput.SelectSize && UserInput.FolderSize != 0L && !string.IsNullOrEmpty(UserInput.FolderUnit));
-                                if (flag3)
+                                if (UserInput.SelectSize && UserInput.FolderSize != 0L && !string.IsNullOrEmpty(UserInput.FolderUnit))
                                 {
                                     result = true;
-                                    flag3 = (ToolName == "PrinoVex OST Splitter");
-                                    if (flag3)
+                                    if (ToolName == "PrinoVex OST Splitter")
                                     {
                                         lbl_type.Text = "Create Single OST file and Split By " + UserInput.FolderSize.ToString() + " " + UserInput.FolderUnit;
                                     }
@@ -586,14 +575,12 @@ namespace RalvoVik
                                         lbl_type.Text = "Create Single PST file and Split By " + UserInput.FolderSize.ToString() + " " + UserInput.FolderUnit;
                                     }
                                 }
-                                flag3 = (UserInput.SelectSize && UserInput.FolderSize == 0L);
-                                if (flag3)
+                                if (UserInput.SelectSize && UserInput.FolderSize == 0L)
                                 {
                                     result = false;
                                     SysUtil.ShowAlert(MessageClass.strAppName, "Please Enter the Split Size.");
                                 }
-                                flag3 = (UserInput.SelectSize && UserInput.FolderSize > 1L && UserInput.FolderUnit.Equals("TB"));
-                                if (flag3)
+                                if (UserInput.SelectSize && UserInput.FolderSize > 1L && UserInput.FolderUnit.Equals("TB"))
                                 {
                                     result = false;
                                     SysUtil.ShowAlert(MessageClass.strAppName, "Selected split size is greater than mention range.");
@@ -609,37 +596,32 @@ namespace RalvoVik
                 else
                 {
                     lbl_splitoption.Text = "Split By Date";
-                    flag3 = (UserInput.SplitDate == DateTime.MinValue);
-                    if (flag3)
+                    if (UserInput.SplitDate == DateTime.MinValue)
                     {
-                        flag3 = (UserInput.FromDateRange.Count > 0);
-                        if (flag3)
+                        if (UserInput.FromDateRange.Count > 0)
                         {
-                            flag3 = (UserInput.ToDateRange.Count > 0);
-                            if (flag3)
+                            if (UserInput.ToDateRange.Count > 0)
                             {
-                                flag = true;
+                                hasDateDetails = true;
                             }
                             else
                             {
-                                flag = false;
+                                hasDateDetails = false;
                             }
                         }
                         else
                         {
-                            flag = false;
+                            hasDateDetails = false;
                         }
                     }
                     else
                     {
-                        flag = true;
+                        hasDateDetails = true;
                     }
-                    flag3 = flag;
-                    if (flag3)
+                    if (hasDateDetails)
                     {
                         result = true;
-                        flag3 = (UserInput.SplitDate != DateTime.MinValue);
-                        if (flag3)
+                        if (UserInput.SplitDate != DateTime.MinValue)
                         {
                             lbl_type.Text = "Split By " + UserInput.SplitDate.Date.ToString();
                         }
@@ -657,33 +639,29 @@ namespace RalvoVik
             else
             {
                 lbl_splitoption.Text = "Split By Size";
-                flag3 = (UserInput.SplitSize != 0L);
-                if (flag3)
+                if (UserInput.SplitSize != 0L)
                 {
-                    flag2 = !string.IsNullOrEmpty(UserInput.SplitUnit);
+                    hasSplitSize = !string.IsNullOrEmpty(UserInput.SplitUnit);
                 }
                 else
                 {
-                    flag2 = false;
+                    hasSplitSize = false;
                 }
-                if (flag2)
+                if (hasSplitSize)
                 {
                     result = true;
                     lbl_type.Text = "Split By " + UserInput.SplitSize.ToString() + " " + UserInput.SplitUnit;
-                    flag3 = (UserInput.SplitSize > 1000000L && UserInput.SplitUnit.Equals("MB"));
-                    if (flag3)
+                    if (UserInput.SplitSize > 1000000L && UserInput.SplitUnit.Equals("MB"))
                     {
                         result = false;
                         SysUtil.ShowAlert(MessageClass.strAppName, "Selected split size is greater than mention range.");
                     }
-                    flag3 = (UserInput.SplitSize > 1000L && UserInput.SplitUnit.Equals("GB"));
-                    if (flag3)
+                    if (UserInput.SplitSize > 1000L && UserInput.SplitUnit.Equals("GB"))
                     {
                         result = false;
                         SysUtil.ShowAlert(MessageClass.strAppName, "Selected split size is greater than mention range.");
                     }
-                    flag3 = (UserInput.SplitSize > 1L && UserInput.SplitUnit.Equals("TB"));
-                    if (flag3)
+                    if (UserInput.SplitSize > 1L && UserInput.SplitUnit.Equals("TB"))
                     {
                         result = false;
                         SysUtil.ShowAlert(MessageClass.strAppName, "Selected split size is greater than mention range.");
@@ -700,8 +678,7 @@ namespace RalvoVik
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnBack_Click(object sender, EventArgs e)
         {
-            bool flag = SysUtil.ShowAlert(MessageClass.strAppName, "Are you sure that you want to go back ? if you go back scanned data will be cleared.", Choice.YesNo, IconType.Question) == DialogResult.No;
-            if (flag)
+            if (SysUtil.ShowAlert(MessageClass.strAppName, "Are you sure that you want to go back ? if you go back scanned data will be cleared.", Choice.YesNo, IconType.Question) == DialogResult.No)
             {
                 return;
             }
@@ -720,15 +697,13 @@ namespace RalvoVik
                 rdb_size.Checked = true;
                 ToolStripMenuItem_AddFile.Enabled = true;
                 ToolStripMenuItem_AddFolder.Enabled = true;
-                bool flag2 = combOutlookProfile.Items.Count > 0;
-                if (flag2)
+                if (combOutlookProfile.Items.Count > 0)
                 {
                     combOutlookProfile.Items.Clear();
                 }
                 stopScan();
                 tabMergeOST.SelectedTab = tpAdd;
-                bool flag3 = tveFolderList.Nodes.Count > 0;
-                if (flag3)
+                if (tveFolderList.Nodes.Count > 0)
                 {
                     tveFolderList.Nodes.RemoveAt(0);
                 }

@@ -122,12 +122,12 @@ namespace RalvoVik
                     foreach (DataGridViewRow row in dataGridView_ExportDisplyReport.Rows)
                     {
 
-                        if (dataGridView_ExportDisplyReport.Rows.Count - 1 == i)
+                        if (dataGridView_ExportDisplyReport.Rows.Count - 1 == StopRowIndex)
                         {
                             row.Cells["Column_Statuss"].Value = "Stopped";
                             Application.DoEvents();
                         }
-                        i++;
+                        StopRowIndex++;
                     }
                 }
 
@@ -475,8 +475,8 @@ namespace RalvoVik
             try
             {
                 openFolderBrowser.ShowNewFolderButton = true;
-                DialogResult path = openFolderBrowser.ShowDialog();
-                if (path == DialogResult.OK)
+                DialogResult result = openFolderBrowser.ShowDialog();
+                if (result == DialogResult.OK)
                 {
                         txt_destinationpath.Text = openFolderBrowser.SelectedPath;
                         UserInput.DestinationPath = txt_destinationpath.Text;
@@ -517,7 +517,7 @@ namespace RalvoVik
                 m_flagSelectedFolder = false;
 
 
-                int t = 0;
+                int removedCount = 0;
                 try
                 {
                     rdobtnMergePst.Checked = true;
@@ -526,14 +526,14 @@ namespace RalvoVik
                     {
                         for (int i = 0; i < tveFolderList.Nodes[0].Nodes.Count + 1; i++)
                         {
-                            if (t == 1)
+                            if (removedCount == 1)
                             {
-                                t = 0; i = 0;
+                                removedCount = 0; i = 0;
                             }
                             if (!UserInput.Corruptedfiles.Contains(tveFolderList.Nodes[0].Nodes[i].Text))
                             {
                                 tveFolderList.Nodes[0].Nodes[i].Remove();
-                                t++;
+                                removedCount++;
                             }
                         }
                     }

@@ -42,7 +42,7 @@ namespace RalvoVik
         bool m_folderprocess = false;
         public WriterManager m_objWriterManager = null;
         public bool Is_SwitchValid = false;
-        public static int i = 0;
+        public static int StopRowIndex = 0;
 
         public static System.Configuration.KeyValueConfigurationCollection m_keyValueCollection;
 
@@ -277,9 +277,8 @@ namespace RalvoVik
                     string[] fileList = openfileDialog.FileNames;
                     foreach (string strFile in fileList)
                     {
-                        FileInfo badfile = new FileInfo(strFile);
-                        string strFileFullName = badfile.FullName; ;
-                        m_objMainFormPresenter.AddFile(strFileFullName);
+                        FileInfo fileInfo = new FileInfo(strFile);
+                        m_objMainFormPresenter.AddFile(fileInfo.FullName);
                     }
                     if (m_objMainFormPresenter.Count > 0)
                         SysUtil.ShowAlert(MessageClass.strAppTitle, "Added file(s) are in use so not able to process.", Choice.OK, IconType.Warning);
@@ -524,7 +523,6 @@ namespace RalvoVik
                     m_objLogFile.Error(CLASS_NAME + " ->" + methodName, ex);
                 }
                 m_objMainFormPresenter.CheckOutlookDetails();
-                int TempINT = MessageClass.OutlookVersion;
                 cmbSelectMbGb.SelectedIndex = 0;
             }
             catch (Exception ex)

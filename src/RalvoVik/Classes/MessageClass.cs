@@ -64,7 +64,7 @@ namespace RalvoVik.Classes
         internal static bool Mail_Subject;
         internal static bool Mail_body;
         internal static bool Mail_To;
-        internal static bool Mail_Form;
+        internal static bool Mail_From;
         internal static bool Mail_CC;
         internal static bool Mail_Attachment;
         internal static bool Mail_InternetMsgId;

@@ -10,10 +10,10 @@ namespace RalvoVik.Classes
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void Data()
         {
-            ScanParams params2 = new ScanParams {
+            ScanParams scanParams = new ScanParams {
                 m_objScanType = ScanType.AdvanceScan
             };
-            string str = "ScanType.AdvanceScan";
+            string scanTypeName = "ScanType.AdvanceScan";
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

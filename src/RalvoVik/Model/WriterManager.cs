@@ -416,7 +416,7 @@ namespace RalvoVik.Model
                         Criterion(lstNames, MessageClass.Mail_Subject, "Subject");
                         Criterion(lstNames, MessageClass.Mail_body, "Body");
                         Criterion(lstNames, MessageClass.Mail_To, "To");
-                        Criterion(lstNames, MessageClass.Mail_Form, "SenderEmailAddress");
+                        Criterion(lstNames, MessageClass.Mail_From, "SenderEmailAddress");
                         Criterion(lstNames, MessageClass.Mail_CC, "CC");
                         Criterion(lstNames, MessageClass.Mail_BCC, "BCC");
                         Criterion(lstNames, MessageClass.Mail_Attachment, "Attachment");

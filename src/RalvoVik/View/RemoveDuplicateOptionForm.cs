@@ -332,7 +332,7 @@ namespace RalvoVik.View
 			MessageClass.Mail_body = true;
 			MessageClass.Mail_Subject = true;
 			MessageClass.Mail_To = false;
-			MessageClass.Mail_Form = false;
+			MessageClass.Mail_From = false;
 			MessageClass.Mail_CC = false;
 			MessageClass.Mail_Attachment = false;
 			MessageClass.Mail_InternetMsgId = false;
@@ -385,7 +385,7 @@ namespace RalvoVik.View
 				}
 				if (chkEmailFrom.Checked)
 				{
-					flag = (MessageClass.Mail_Form = true);
+					flag = (MessageClass.Mail_From = true);
 				}
 				if (chkEmailCC.Checked)
 				{
@@ -437,7 +437,7 @@ namespace RalvoVik.View
 				}
 				if (chkEmailFrom.Checked)
 				{
-					flag = (MessageClass.Mail_Form = true);
+					flag = (MessageClass.Mail_From = true);
 				}
 				if (chkEmailCC.Checked)
 				{
@@ -482,7 +482,7 @@ namespace RalvoVik.View
 				MessageClass.Mail_Subject = false;
 				MessageClass.Mail_body = false;
 				MessageClass.Mail_To = false;
-				MessageClass.Mail_Form = false;
+				MessageClass.Mail_From = false;
 				MessageClass.Mail_CC = false;
 				MessageClass.Mail_Attachment = false;
 				MessageClass.Mail_InternetMsgId = false;
