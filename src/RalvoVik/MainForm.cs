@@ -260,7 +260,7 @@ namespace RalvoVik
             try
             {
                 string productname = ConfigurationManager.AppSettings.Get("Product Name");
-                m_objMainFormPresenter.Count = 0;
+                m_objMainFormPresenter.LockedFileCount = 0;
                 OpenFileDialog openfileDialog = new OpenFileDialog();
                 if (productname == "PrinoVex OST Splitter")
                 {
@@ -280,7 +280,7 @@ namespace RalvoVik
                         FileInfo fileInfo = new FileInfo(strFile);
                         m_objMainFormPresenter.AddFile(fileInfo.FullName);
                     }
-                    if (m_objMainFormPresenter.Count > 0)
+                    if (m_objMainFormPresenter.LockedFileCount > 0)
                         SysUtil.ShowAlert(MessageClass.strAppTitle, "Added file(s) are in use so not able to process.", Choice.OK, IconType.Warning);
                 }
                 if (dataGridView_Display.RowCount == 1)

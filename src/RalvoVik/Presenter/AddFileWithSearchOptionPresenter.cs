@@ -48,7 +48,7 @@ namespace RalvoVik.Presenter
         /// <summary>
         /// To store the current drive sleceted to serach
         /// </summary>
-        public string p_strDriveToSearch = null;
+        public string m_strDriveToSearch = null;
 
         #endregion
         internal AddFileWithSearchOptionPresenter(RalvoVik.View.SearchFilesForm searchFilesForm)
@@ -65,14 +65,14 @@ namespace RalvoVik.Presenter
         internal void ProcessSearch(string p_DriveToSearch, bool p_SearchInSubFolders)
         {
             m_SearchInSubFolders = p_SearchInSubFolders;
-            System.ComponentModel.BackgroundWorker m_objSearchWorker = null;
-            p_strDriveToSearch = p_DriveToSearch;
+            System.ComponentModel.BackgroundWorker objSearchWorker = null;
+            m_strDriveToSearch = p_DriveToSearch;
             searchFilesForm.searchfilepicimg.Visible = true;
-            m_objSearchWorker = new System.ComponentModel.BackgroundWorker();
-            m_objSearchWorker.WorkerReportsProgress = false;
-            m_objSearchWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(F_objSearchWorker_DoWork);
-            m_objSearchWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(F_objSearchWorker_RunWorkerCompleted);
-            m_objSearchWorker.RunWorkerAsync();
+            objSearchWorker = new System.ComponentModel.BackgroundWorker();
+            objSearchWorker.WorkerReportsProgress = false;
+            objSearchWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(F_objSearchWorker_DoWork);
+            objSearchWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(F_objSearchWorker_RunWorkerCompleted);
+            objSearchWorker.RunWorkerAsync();
         }
 
         /// <summary>
@@ -103,13 +103,13 @@ namespace RalvoVik.Presenter
         /// <param name="e">DoWorkEventArgs of background worker</param>
         private void F_objSearchWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            if (p_strDriveToSearch.Equals("All Drive"))
+            if (m_strDriveToSearch.Equals("All Drive"))
             {
                 SearchAllDrive();
             }
-            else if (!string.IsNullOrEmpty(p_strDriveToSearch))
+            else if (!string.IsNullOrEmpty(m_strDriveToSearch))
             {
-                SearchDrive(p_strDriveToSearch);
+                SearchDrive(m_strDriveToSearch);
             }
         }
 

@@ -24,7 +24,7 @@ namespace RalvoVik.Presenter
         int m_CIndex = 0;
         bool m_IsDemoVersion = false;
         public bool fileAlredyAdded = false;
-        public int Count = 0;
+        public int LockedFileCount = 0;
         #endregion
 
         #region constructor
@@ -68,7 +68,6 @@ namespace RalvoVik.Presenter
                     FileInfo exportFileInfo = new FileInfo(p_strFilePath);
                     if (!IsFileLocked(exportFileInfo))
                     {
-                        string fileName = exportFileInfo.Name;
                         long fileSize = exportFileInfo.Length;
                         if (m_objMainFormView.dataGridView_Display.RowCount > 0)
                         {
@@ -118,7 +117,7 @@ namespace RalvoVik.Presenter
             string methodName = "AddFolder";
             try
             {
-                Count = 0;
+                LockedFileCount = 0;
                 List<FileInfo> _FileList = IterateFolder(p_strFolderPath);
                 foreach (FileInfo exportFileInfo in _FileList)
                 {
@@ -127,7 +126,6 @@ namespace RalvoVik.Presenter
 
 
                         int count = 0;
-                        string fileName = exportFileInfo.Name;
                         long fileSize = exportFileInfo.Length;
                         if (m_objMainFormView.dataGridView_Display.RowCount > 0)
                         {
@@ -160,7 +158,7 @@ namespace RalvoVik.Presenter
                         }
                     }
                 }
-                if (Count > 0)
+                if (LockedFileCount > 0)
                     SysUtil.ShowAlert(MessageClass.strAppTitle, "Added file(s) are in use so not able to process.", Choice.okOnly, IconType.Warning);
             }
             catch (Exception exp)
@@ -186,7 +184,7 @@ namespace RalvoVik.Presenter
             }
             catch (IOException)
             {
-                Count++;
+                LockedFileCount++;
                 //the file is unavailable because it is:
                 //still being written to
                 //or being processed by another thread
@@ -252,8 +250,7 @@ namespace RalvoVik.Presenter
         public void AddCSVFile(string f_FilePath)
         {
             string methodName = "AddCSVFile";
-            string read_Path = f_FilePath;
-            System.IO.StreamReader read = new System.IO.StreamReader(read_Path);
+            System.IO.StreamReader read = new System.IO.StreamReader(f_FilePath);
             string line = read.ReadLine();
             try
             {
@@ -263,7 +260,6 @@ namespace RalvoVik.Presenter
                     {
                         int count = 0;
                         FileInfo exportFileInfo = new FileInfo(line);
-                        string fileName = exportFileInfo.Name;
                         long fileSize = exportFileInfo.Length;
                         if (m_objMainFormView.dataGridView_Display.RowCount > 0)
                         {

@@ -367,55 +367,55 @@ namespace RalvoVik.View
 
 		private void btnRDEmailSave_Click(object sender, EventArgs e)
 		{
-			bool flag = false;
+			bool anyPropertySelected = false;
 			if (checkAllMail)
 			{
 				ResetMessageClassProperty();
 				if (chkbEmailSubject.Checked)
 				{
-					flag = (MessageClass.Mail_Subject = true);
+					anyPropertySelected = (MessageClass.Mail_Subject = true);
 				}
 				if (chkEmailMailBody.Checked)
 				{
-					flag = (MessageClass.Mail_body = true);
+					anyPropertySelected = (MessageClass.Mail_body = true);
 				}
 				if (chkEmailTo.Checked)
 				{
-					flag = (MessageClass.Mail_To = true);
+					anyPropertySelected = (MessageClass.Mail_To = true);
 				}
 				if (chkEmailFrom.Checked)
 				{
-					flag = (MessageClass.Mail_From = true);
+					anyPropertySelected = (MessageClass.Mail_From = true);
 				}
 				if (chkEmailCC.Checked)
 				{
-					flag = (MessageClass.Mail_CC = true);
+					anyPropertySelected = (MessageClass.Mail_CC = true);
 				}
 				if (ckbEmailAttachment.Checked)
 				{
-					flag = (MessageClass.Mail_Attachment = true);
+					anyPropertySelected = (MessageClass.Mail_Attachment = true);
 				}
 				if (chkSendarName.Checked)
 				{
-					flag = (MessageClass.Mail_SenderName = true);
+					anyPropertySelected = (MessageClass.Mail_SenderName = true);
 				}
 				if (chkInternateMessageID.Checked)
 				{
-					flag = (MessageClass.Mail_InternetMsgId = true);
+					anyPropertySelected = (MessageClass.Mail_InternetMsgId = true);
 				}
 				if (chkEmailDateTimeSending.Checked)
 				{
-					flag = (MessageClass.Mail_SendDateTime = true);
+					anyPropertySelected = (MessageClass.Mail_SendDateTime = true);
 				}
 				if (chkEmailBCC.Checked)
 				{
-					flag = (MessageClass.Mail_BCC = true);
+					anyPropertySelected = (MessageClass.Mail_BCC = true);
 				}
-				if (flag)
+				if (anyPropertySelected)
 				{
 					SysUtil.ShowAlert(MessageClass.strAppTitle, "Setting is saved for Mails. Duplicate emails identified and skipped according to the selected properties.");
 				}
-				else if (!flag)
+				else if (!anyPropertySelected)
 				{
 					SysUtil.ShowAlert(MessageClass.strAppTitle, "Please select at least one property.");
 				}
@@ -425,49 +425,49 @@ namespace RalvoVik.View
 				ResetMessageClassProperty();
 				if (chkbEmailSubject.Checked)
 				{
-					flag = (MessageClass.Mail_Subject = true);
+					anyPropertySelected = (MessageClass.Mail_Subject = true);
 				}
 				if (chkEmailMailBody.Checked)
 				{
-					flag = (MessageClass.Mail_body = true);
+					anyPropertySelected = (MessageClass.Mail_body = true);
 				}
 				if (chkEmailTo.Checked)
 				{
-					flag = (MessageClass.Mail_To = true);
+					anyPropertySelected = (MessageClass.Mail_To = true);
 				}
 				if (chkEmailFrom.Checked)
 				{
-					flag = (MessageClass.Mail_From = true);
+					anyPropertySelected = (MessageClass.Mail_From = true);
 				}
 				if (chkEmailCC.Checked)
 				{
-					flag = (MessageClass.Mail_CC = true);
+					anyPropertySelected = (MessageClass.Mail_CC = true);
 				}
 				if (ckbEmailAttachment.Checked)
 				{
-					flag = (MessageClass.Mail_Attachment = true);
+					anyPropertySelected = (MessageClass.Mail_Attachment = true);
 				}
 				if (chkSendarName.Checked)
 				{
-					flag = (MessageClass.Mail_SenderName = true);
+					anyPropertySelected = (MessageClass.Mail_SenderName = true);
 				}
 				if (chkInternateMessageID.Checked)
 				{
-					flag = (MessageClass.Mail_InternetMsgId = true);
+					anyPropertySelected = (MessageClass.Mail_InternetMsgId = true);
 				}
 				if (chkEmailDateTimeSending.Checked)
 				{
-					flag = (MessageClass.Mail_SendDateTime = true);
+					anyPropertySelected = (MessageClass.Mail_SendDateTime = true);
 				}
 				if (chkEmailBCC.Checked)
 				{
-					flag = (MessageClass.Mail_BCC = true);
+					anyPropertySelected = (MessageClass.Mail_BCC = true);
 				}
-				if (flag)
+				if (anyPropertySelected)
 				{
 					SysUtil.ShowAlert(MessageClass.strAppTitle, "Setting is saved for Mails. Duplicate emails identified and skipped according to the selected properties.");
 				}
-				else if (!flag)
+				else if (!anyPropertySelected)
 				{
 					SysUtil.ShowAlert(MessageClass.strAppTitle, "Setting is saved for Mails. No duplicates will be removed for this category.");
 				}
@@ -500,43 +500,43 @@ namespace RalvoVik.View
 
 		private void btnContactSave_Click(object sender, EventArgs e)
 		{
-			bool flag = false;
+			bool anyPropertySelected = false;
 			if (checkAllContact)
 			{
 				ResetMessageClassContactProperty();
 				if (chbContactFullName.Checked)
 				{
-					flag = (MessageClass.Contact_FullName = true);
+					anyPropertySelected = (MessageClass.Contact_FullName = true);
 				}
 				if (ckbContactMailAddress.Checked)
 				{
-					flag = (MessageClass.Contact_MailAddress = true);
+					anyPropertySelected = (MessageClass.Contact_MailAddress = true);
 				}
 				if (chkContactMobileNo.Checked)
 				{
-					flag = (MessageClass.Contact_MobileNo = true);
+					anyPropertySelected = (MessageClass.Contact_MobileNo = true);
 				}
 				if (chkContactJobTitle.Checked)
 				{
-					flag = (MessageClass.Contact_JobTitles = true);
+					anyPropertySelected = (MessageClass.Contact_JobTitles = true);
 				}
 				if (chkContactCategory.Checked)
 				{
-					flag = (MessageClass.Contact_Category = true);
+					anyPropertySelected = (MessageClass.Contact_Category = true);
 				}
 				if (chkContactCompany.Checked)
 				{
-					flag = (MessageClass.Contact_Company = true);
+					anyPropertySelected = (MessageClass.Contact_Company = true);
 				}
 				if (chkContactBirthDay.Checked)
 				{
-					flag = (MessageClass.Contact_BirthDay = true);
+					anyPropertySelected = (MessageClass.Contact_BirthDay = true);
 				}
-				if (flag)
+				if (anyPropertySelected)
 				{
 					SysUtil.ShowAlert(MessageClass.strAppTitle, "Setting is saved for Contacts. Duplicate contacts identified and skipped according to the selected properties.");
 				}
-				else if (!flag)
+				else if (!anyPropertySelected)
 				{
 					SysUtil.ShowAlert(MessageClass.strAppTitle, "Please select at least one property.");
 				}
@@ -546,37 +546,37 @@ namespace RalvoVik.View
 				ResetMessageClassContactProperty();
 				if (chbContactFullName.Checked)
 				{
-					flag = (MessageClass.Contact_FullName = true);
+					anyPropertySelected = (MessageClass.Contact_FullName = true);
 				}
 				if (ckbContactMailAddress.Checked)
 				{
-					flag = (MessageClass.Contact_MailAddress = true);
+					anyPropertySelected = (MessageClass.Contact_MailAddress = true);
 				}
 				if (chkContactMobileNo.Checked)
 				{
-					flag = (MessageClass.Contact_MobileNo = true);
+					anyPropertySelected = (MessageClass.Contact_MobileNo = true);
 				}
 				if (chkContactJobTitle.Checked)
 				{
-					flag = (MessageClass.Contact_JobTitles = true);
+					anyPropertySelected = (MessageClass.Contact_JobTitles = true);
 				}
 				if (chkContactCategory.Checked)
 				{
-					flag = (MessageClass.Contact_Category = true);
+					anyPropertySelected = (MessageClass.Contact_Category = true);
 				}
 				if (chkContactCompany.Checked)
 				{
-					flag = (MessageClass.Contact_Company = true);
+					anyPropertySelected = (MessageClass.Contact_Company = true);
 				}
 				if (chkContactBirthDay.Checked)
 				{
-					flag = (MessageClass.Contact_BirthDay = true);
+					anyPropertySelected = (MessageClass.Contact_BirthDay = true);
 				}
-				if (flag)
+				if (anyPropertySelected)
 				{
 					SysUtil.ShowAlert(MessageClass.strAppTitle, "Setting is saved for Contacts. Duplicate contacts identified and skipped according to the selected properties.");
 				}
-				else if (!flag)
+				else if (!anyPropertySelected)
 				{
 					SysUtil.ShowAlert(MessageClass.strAppTitle, "Setting is saved for Contacts. No duplicates will be removed for this category.");
 				}
@@ -645,55 +645,55 @@ namespace RalvoVik.View
 
 		private void btnCalendarRD_Click(object sender, EventArgs e)
 		{
-			bool flag = false;
+			bool anyPropertySelected = false;
 			if (checkAllCalendar)
 			{
 				ResetMessageClassCalendarProperty();
 				if (chkCalendarSubject.Checked)
 				{
-					flag = (MessageClass.Calender_Subject = true);
+					anyPropertySelected = (MessageClass.Calender_Subject = true);
 				}
 				if (chkCalendarStartDate.Checked)
 				{
-					flag = (MessageClass.Calender_StartDate = true);
+					anyPropertySelected = (MessageClass.Calender_StartDate = true);
 				}
 				if (chkCalendarlocation.Checked)
 				{
-					flag = (MessageClass.Calender_Location = true);
+					anyPropertySelected = (MessageClass.Calender_Location = true);
 				}
 				if (chkCalendarSenderName.Checked)
 				{
-					flag = (MessageClass.Calender_SenderName = true);
+					anyPropertySelected = (MessageClass.Calender_SenderName = true);
 				}
 				if (chkCalendarToF.Checked)
 				{
-					flag = (MessageClass.Calender_To = true);
+					anyPropertySelected = (MessageClass.Calender_To = true);
 				}
 				if (chkCalendarEndDate.Checked)
 				{
-					flag = (MessageClass.Calender_EndDate = true);
+					anyPropertySelected = (MessageClass.Calender_EndDate = true);
 				}
 				if (chkCalendarCC.Checked)
 				{
-					flag = (MessageClass.Calender_CC = true);
+					anyPropertySelected = (MessageClass.Calender_CC = true);
 				}
 				if (chkCalendarCategories.Checked)
 				{
-					flag = (MessageClass.Calender_Categories = true);
+					anyPropertySelected = (MessageClass.Calender_Categories = true);
 				}
 				if (chkCalendarAttachment.Checked)
 				{
-					flag = (MessageClass.Calender_Attachment = true);
+					anyPropertySelected = (MessageClass.Calender_Attachment = true);
 				}
 				if (checkBoxCalBcc.Checked)
 				{
-					flag = (MessageClass.Calender_Bcc = true);
+					anyPropertySelected = (MessageClass.Calender_Bcc = true);
 				}
-				if (flag)
+				if (anyPropertySelected)
 				{
 					SysUtil.ShowAlert(MessageClass.strAppTitle, "Setting is saved for Calendars. Duplicate calendars identified and skipped according to the selected properties.");
 				}
-				else if (!flag)
+				else if (!anyPropertySelected)
 				{
 					SysUtil.ShowAlert(MessageClass.strAppTitle, "Please select at least one property.");
 				}
@@ -703,49 +703,49 @@ namespace RalvoVik.View
 				ResetMessageClassCalendarProperty();
 				if (chkCalendarSubject.Checked)
 				{
-					flag = (MessageClass.Calender_Subject = true);
+					anyPropertySelected = (MessageClass.Calender_Subject = true);
 				}
 				if (chkCalendarStartDate.Checked)
 				{
-					flag = (MessageClass.Calender_StartDate = true);
+					anyPropertySelected = (MessageClass.Calender_StartDate = true);
 				}
 				if (chkCalendarlocation.Checked)
 				{
-					flag = (MessageClass.Calender_Location = true);
+					anyPropertySelected = (MessageClass.Calender_Location = true);
 				}
 				if (chkCalendarSenderName.Checked)
 				{
-					flag = (MessageClass.Calender_SenderName = true);
+					anyPropertySelected = (MessageClass.Calender_SenderName = true);
 				}
 				if (chkCalendarToF.Checked)
 				{
-					flag = (MessageClass.Calender_To = true);
+					anyPropertySelected = (MessageClass.Calender_To = true);
 				}
 				if (chkCalendarEndDate.Checked)
 				{
-					flag = (MessageClass.Calender_EndDate = true);
+					anyPropertySelected = (MessageClass.Calender_EndDate = true);
 				}
 				if (chkCalendarCC.Checked)
 				{
-					flag = (MessageClass.Calender_CC = true);
+					anyPropertySelected = (MessageClass.Calender_CC = true);
 				}
 				if (chkCalendarCategories.Checked)
 				{
-					flag = (MessageClass.Calender_Categories = true);
+					anyPropertySelected = (MessageClass.Calender_Categories = true);
 				}
 				if (checkBoxCalBcc.Checked)
 				{
-					flag = (MessageClass.Calender_Bcc = true);
+					anyPropertySelected = (MessageClass.Calender_Bcc = true);
 				}
 				if (chkCalendarAttachment.Checked)
 				{
-					flag = (MessageClass.Calender_Attachment = true);
+					anyPropertySelected = (MessageClass.Calender_Attachment = true);
 				}
-				if (flag)
+				if (anyPropertySelected)
 				{
 					SysUtil.ShowAlert(MessageClass.strAppTitle, "Setting is saved for Calendars. Duplicate calendars identified and skipped according to the selected properties.");
 				}
-				else if (!flag)
+				else if (!anyPropertySelected)
 				{
 					SysUtil.ShowAlert(MessageClass.strAppTitle, "Setting is saved for Calendars. No duplicates will be removed for this category.");
 				}
@@ -774,47 +774,47 @@ namespace RalvoVik.View
 
 		private void btnTaskRD_Click(object sender, EventArgs e)
 		{
-			bool flag = false;
+			bool anyPropertySelected = false;
 			if (checkAllTask)
 			{
 				ResetMessageClassTaskProperty();
 				if (chkTaskSubject.Checked)
 				{
-					flag = (MessageClass.Task_Subject = true);
+					anyPropertySelected = (MessageClass.Task_Subject = true);
 				}
 				if (chkTaskStartDate.Checked)
 				{
-					flag = (MessageClass.Task_StartDate = true);
+					anyPropertySelected = (MessageClass.Task_StartDate = true);
 				}
 				if (chkTaskDueDate.Checked)
 				{
-					flag = (MessageClass.Task_DueDate = true);
+					anyPropertySelected = (MessageClass.Task_DueDate = true);
 				}
 				if (chkTaskCompanies.Checked)
 				{
-					flag = (MessageClass.Task_Companies = true);
+					anyPropertySelected = (MessageClass.Task_Companies = true);
 				}
 				if (chkTaskCategories.Checked)
 				{
-					flag = (MessageClass.Task_Categories = true);
+					anyPropertySelected = (MessageClass.Task_Categories = true);
 				}
 				if (chkTaskBody.Checked)
 				{
-					flag = (MessageClass.Task_Body = true);
+					anyPropertySelected = (MessageClass.Task_Body = true);
 				}
 				if (checkboxTaskSatus.Checked)
 				{
-					flag = (MessageClass.Task_status = true);
+					anyPropertySelected = (MessageClass.Task_status = true);
 				}
 				if (chkTaskAttachment.Checked)
 				{
-					flag = (MessageClass.Task_Attachment = true);
+					anyPropertySelected = (MessageClass.Task_Attachment = true);
 				}
-				if (flag)
+				if (anyPropertySelected)
 				{
 					SysUtil.ShowAlert(MessageClass.strAppTitle, "Setting is saved for Tasks. Duplicate tasks identified and skipped according to the selected properties.");
 				}
-				else if (!flag)
+				else if (!anyPropertySelected)
 				{
 					SysUtil.ShowAlert(MessageClass.strAppTitle, "Please select at least one property.");
 				}
@@ -824,41 +824,41 @@ namespace RalvoVik.View
 				ResetMessageClassTaskProperty();
 				if (chkTaskSubject.Checked)
 				{
-					flag = (MessageClass.Task_Subject = true);
+					anyPropertySelected = (MessageClass.Task_Subject = true);
 				}
 				if (chkTaskStartDate.Checked)
 				{
-					flag = (MessageClass.Task_StartDate = true);
+					anyPropertySelected = (MessageClass.Task_StartDate = true);
 				}
 				if (chkTaskDueDate.Checked)
 				{
-					flag = (MessageClass.Task_DueDate = true);
+					anyPropertySelected = (MessageClass.Task_DueDate = true);
 				}
 				if (chkTaskCompanies.Checked)
 				{
-					flag = (MessageClass.Task_Companies = true);
+					anyPropertySelected = (MessageClass.Task_Companies = true);
 				}
 				if (chkTaskCategories.Checked)
 				{
-					flag = (MessageClass.Task_Categories = true);
+					anyPropertySelected = (MessageClass.Task_Categories = true);
 				}
 				if (chkTaskBody.Checked)
 				{
-					flag = (MessageClass.Task_Body = true);
+					anyPropertySelected = (MessageClass.Task_Body = true);
 				}
 				if (checkboxTaskSatus.Checked)
 				{
-					flag = (MessageClass.Task_status = true);
+					anyPropertySelected = (MessageClass.Task_status = true);
 				}
 				if (chkTaskAttachment.Checked)
 				{
-					flag = (MessageClass.Task_Attachment = true);
+					anyPropertySelected = (MessageClass.Task_Attachment = true);
 				}
-				if (flag)
+				if (anyPropertySelected)
 				{
 					SysUtil.ShowAlert(MessageClass.strAppTitle, "Setting is saved for Tasks. Duplicate tasks identified and skipped according to the selected properties.");
 				}
-				else if (!flag)
+				else if (!anyPropertySelected)
 				{
 					SysUtil.ShowAlert(MessageClass.strAppTitle, "Setting is saved for Tasks. No duplicates will be removed for this category.");
 				}
@@ -901,31 +901,31 @@ namespace RalvoVik.View
 
 		private void btnNotesRD_Click(object sender, EventArgs e)
 		{
-			bool flag = false;
+			bool anyPropertySelected = false;
 			if (checkAllNotes)
 			{
 				ResetMessageClassNotesProperty();
 				if (chkNotesBody.Checked)
 				{
-					flag = (MessageClass.Notes_Body = true);
+					anyPropertySelected = (MessageClass.Notes_Body = true);
 				}
 				if (chkNotesCategories.Checked)
 				{
-					flag = (MessageClass.Notes_Categories = true);
+					anyPropertySelected = (MessageClass.Notes_Categories = true);
 				}
 				if (chkNotesCreationTime.Checked)
 				{
-					flag = (MessageClass.Notes_CreationTime = true);
+					anyPropertySelected = (MessageClass.Notes_CreationTime = true);
 				}
 				if (chkNotesSize.Checked)
 				{
-					flag = (MessageClass.Notes_Size = true);
+					anyPropertySelected = (MessageClass.Notes_Size = true);
 				}
-				if (flag)
+				if (anyPropertySelected)
 				{
 					SysUtil.ShowAlert(MessageClass.strAppTitle, "Setting is saved for Notes. Duplicate Notes identified and skipped according to the selected properties.");
 				}
-				else if (!flag)
+				else if (!anyPropertySelected)
 				{
 					SysUtil.ShowAlert(MessageClass.strAppTitle, "Please select at least one property.");
 				}
@@ -935,25 +935,25 @@ namespace RalvoVik.View
 				ResetMessageClassNotesProperty();
 				if (chkNotesBody.Checked)
 				{
-					flag = (MessageClass.Notes_Body = true);
+					anyPropertySelected = (MessageClass.Notes_Body = true);
 				}
 				if (chkNotesCategories.Checked)
 				{
-					flag = (MessageClass.Notes_Categories = true);
+					anyPropertySelected = (MessageClass.Notes_Categories = true);
 				}
 				if (chkNotesCreationTime.Checked)
 				{
-					flag = (MessageClass.Notes_CreationTime = true);
+					anyPropertySelected = (MessageClass.Notes_CreationTime = true);
 				}
 				if (chkNotesSize.Checked)
 				{
-					flag = (MessageClass.Notes_Size = true);
+					anyPropertySelected = (MessageClass.Notes_Size = true);
 				}
-				if (flag)
+				if (anyPropertySelected)
 				{
 					SysUtil.ShowAlert(MessageClass.strAppTitle, "Setting is saved for Notes. Duplicate Notes identified and skipped according to the selected properties.");
 				}
-				else if (!flag)
+				else if (!anyPropertySelected)
 				{
 					SysUtil.ShowAlert(MessageClass.strAppTitle, "Setting is saved for Notes. No duplicates will be removed for this category.");
 				}
@@ -986,43 +986,43 @@ namespace RalvoVik.View
 
 		private void btnJorunalRD_Click(object sender, EventArgs e)
 		{
-			bool flag = false;
+			bool anyPropertySelected = false;
 			if (checkAllJournal)
 			{
 				ResetMessageClassJournalProperty();
 				if (chkJournalSubject.Checked)
 				{
-					flag = (MessageClass.Journal_Subject = true);
+					anyPropertySelected = (MessageClass.Journal_Subject = true);
 				}
 				if (chkJournalStart.Checked)
 				{
-					flag = (MessageClass.Journal_Start = true);
+					anyPropertySelected = (MessageClass.Journal_Start = true);
 				}
 				if (chkJournalAttach.Checked)
 				{
-					flag = (MessageClass.Journal_Attachment = true);
+					anyPropertySelected = (MessageClass.Journal_Attachment = true);
 				}
 				if (chkJournalBody.Checked)
 				{
-					flag = (MessageClass.Journal_Body = true);
+					anyPropertySelected = (MessageClass.Journal_Body = true);
 				}
 				if (chkJournalCategories.Checked)
 				{
-					flag = (MessageClass.Journal_Categories = true);
+					anyPropertySelected = (MessageClass.Journal_Categories = true);
 				}
 				if (checkboxJournalEntryType.Checked)
 				{
-					flag = (MessageClass.Journal_EntryType = true);
+					anyPropertySelected = (MessageClass.Journal_EntryType = true);
 				}
 				if (checkBoxJournalCompany.Checked)
 				{
-					flag = (MessageClass.Journal_Companies = true);
+					anyPropertySelected = (MessageClass.Journal_Companies = true);
 				}
-				if (flag)
+				if (anyPropertySelected)
 				{
 					SysUtil.ShowAlert(MessageClass.strAppTitle, "Setting is saved for Journals. Duplicate journals identified and skipped according to the selected properties.");
 				}
-				else if (!flag)
+				else if (!anyPropertySelected)
 				{
 					SysUtil.ShowAlert(MessageClass.strAppTitle, "Please select at least one property.");
 				}
@@ -1032,37 +1032,37 @@ namespace RalvoVik.View
 				ResetMessageClassJournalProperty();
 				if (chkJournalSubject.Checked)
 				{
-					flag = (MessageClass.Journal_Subject = true);
+					anyPropertySelected = (MessageClass.Journal_Subject = true);
 				}
 				if (chkJournalStart.Checked)
 				{
-					flag = (MessageClass.Journal_Start = true);
+					anyPropertySelected = (MessageClass.Journal_Start = true);
 				}
 				if (chkJournalAttach.Checked)
 				{
-					flag = (MessageClass.Journal_Attachment = true);
+					anyPropertySelected = (MessageClass.Journal_Attachment = true);
 				}
 				if (chkJournalBody.Checked)
 				{
-					flag = (MessageClass.Journal_Body = true);
+					anyPropertySelected = (MessageClass.Journal_Body = true);
 				}
 				if (chkJournalCategories.Checked)
 				{
-					flag = (MessageClass.Journal_Categories = true);
+					anyPropertySelected = (MessageClass.Journal_Categories = true);
 				}
 				if (checkboxJournalEntryType.Checked)
 				{
-					flag = (MessageClass.Journal_EntryType = true);
+					anyPropertySelected = (MessageClass.Journal_EntryType = true);
 				}
 				if (checkBoxJournalCompany.Checked)
 				{
-					flag = (MessageClass.Journal_Companies = true);
+					anyPropertySelected = (MessageClass.Journal_Companies = true);
 				}
-				if (flag)
+				if (anyPropertySelected)
 				{
 					SysUtil.ShowAlert(MessageClass.strAppTitle, "Setting is saved for Journals. Duplicate journals identified and skipped according to the selected properties.");
 				}
-				else if (!flag)
+				else if (!anyPropertySelected)
 				{
 					SysUtil.ShowAlert(MessageClass.strAppTitle, "Setting is saved for Journals. No duplicates will be removed for this category.");
 				}
