@@ -118,7 +118,7 @@ namespace RalvoVik.Model
                     objRow.Cells["Column_OSTName"].Value = strName;
                     objRow.Cells["Column_Mail"].Value = "0";
                     objRow.Cells["Column_Duplicate"].Value = "0";
-                    objRow.Cells[3].Value = "In Progress";
+                    objRow.Cells["Column_Status"].Value = "In Progress";
                 });
             }
             catch (Exception ex)
