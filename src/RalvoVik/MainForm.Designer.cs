@@ -306,7 +306,7 @@ namespace RalvoVik
             this.tabMergeOST.SelectedIndex = 0;
             this.tabMergeOST.Size = new System.Drawing.Size(940, 588);
             this.tabMergeOST.TabIndex = 2;
-            this.tabMergeOST.Selecting += new System.Windows.Forms.TabControlCancelEventHandler(this.tabControl1_Selecting);
+            this.tabMergeOST.Selecting += new System.Windows.Forms.TabControlCancelEventHandler(this.tabMergeOST_Selecting);
             // 
             // tpAdd
             // 
@@ -1070,7 +1070,7 @@ namespace RalvoVik
             this.sysbtnSpecifyCriteria.Size = new System.Drawing.Size(115, 26);
             this.sysbtnSpecifyCriteria.TabIndex = 3;
             this.sysbtnSpecifyCriteria.Text = "Specify criteria...";
-            this.sysbtnSpecifyCriteria.Click += new System.EventHandler(this.sysButton1_Click);
+            this.sysbtnSpecifyCriteria.Click += new System.EventHandler(this.sysbtnSpecifyCriteria_Click);
             // 
             // sysSplitPSTChkb
             // 

@@ -127,7 +127,7 @@ namespace RalvoVik
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void tabControl1_Selecting(object sender, TabControlCancelEventArgs e)
+        private void tabMergeOST_Selecting(object sender, TabControlCancelEventArgs e)
         {
             if (tabMergeOST.SelectedTab == tpMerge && dataGridView_Display.RowCount < 1 && !m_bProcessFlagStart)
             {
@@ -755,7 +755,7 @@ namespace RalvoVik
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void sysButton1_Click(object sender, EventArgs e)
+        private void sysbtnSpecifyCriteria_Click(object sender, EventArgs e)
         {
             removeDuplicateform = new RemoveDuplicateOptionForm(chbMailFilter.Checked, ckbCalFilter.Checked, chbContactsFilter.Checked, chbTaskFilter.Checked, chbJournalFilter.Checked, chbNotesFilter.Checked);
             removeDuplicateform.EventcheckChangeSkipCheckbox += new RemoveDuplicateOptionForm.checkChangeSkipCheckbox(RemoveDuplicateform_EventcheckChangeSkipCheckbox);
