@@ -104,18 +104,18 @@ namespace RalvoVik.Tests
                 bHadOffice = objKey != null;
             string strDesktop = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
             bool bHadDesktop = Directory.Exists(strDesktop);
-            string strProfileFolder = Path.Combine(strDesktop, "OutlookProfile", "TestProfile");
+            string strProfileFolder = Path.Combine(strDesktop, "OutlookProfile", "i79work");
             MainForm form = null;
             try
             {
-                using (RegistryKey objKey = Registry.CurrentUser.CreateSubKey(OFFICE + @"\16.0\Outlook\Profiles\TestProfile"))
+                using (RegistryKey objKey = Registry.CurrentUser.CreateSubKey(OFFICE + @"\16.0\Outlook\Profiles\i79work"))
                     objKey.SetValue("Test", "1");
                 form = DuplicateTests.ToFilterTab(Harness.NewFolder());
                 // Outlook 2016 holds 50 GB: the size boxes' range in MB.
                 Assert.Equal(51200m, Harness.Field<NumericUpDown>(form, "numericUpDown1").Maximum);
                 Harness.Field<RadioButton>(form, "rdobtnMergeOF").Checked = true;
                 ComboBox combo = Harness.Field<ComboBox>(form, "combOutlookProfile");
-                combo.SelectedItem = "TestProfile";
+                combo.SelectedItem = "i79work";
 
                 DuplicateTests.RunSplit(form);
                 Assert.Equal(strProfileFolder, Harness.Field<LinkLabel>(form, "exportDestLinklbl").Text);
@@ -124,7 +124,7 @@ namespace RalvoVik.Tests
             }
             finally
             {
-                Registry.CurrentUser.DeleteSubKeyTree(bHadOffice ? OFFICE + @"\16.0\Outlook\Profiles\TestProfile" : OFFICE);
+                Registry.CurrentUser.DeleteSubKeyTree(bHadOffice ? OFFICE + @"\16.0\Outlook\Profiles\i79work" : OFFICE);
                 if (Directory.Exists(strProfileFolder))
                     Directory.Delete(strProfileFolder, true);
                 if (Directory.Exists(Path.GetDirectoryName(strProfileFolder)) && !Directory.EnumerateFileSystemEntries(Path.GetDirectoryName(strProfileFolder)).Any())
