@@ -720,16 +720,16 @@ namespace RalvoVik
 
             if (cmbSelectMbGb.SelectedItem.ToString() == "MB")
             {
-                numericUpDown1.Minimum = new decimal(50);
+                numericUpDown1.Minimum = 50m;
                 numericUpDown1.Maximum = MessageClass.Max_sizeSupportedByOutlook * 1024;
-                numericUpDown1.Value = new decimal(50);
+                numericUpDown1.Value = 50m;
             }
 
             else
             {
-                numericUpDown1.Minimum = decimal.One;
+                numericUpDown1.Minimum = 1m;
                 numericUpDown1.Maximum = MessageClass.Max_sizeSupportedByOutlook;
-                numericUpDown1.Value = decimal.One;
+                numericUpDown1.Value = 1m;
             }
         }
 
